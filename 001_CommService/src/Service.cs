@@ -1115,7 +1115,7 @@ namespace CommService
 					   try
    					   {
 						   serv = new DataXfer.Service1();
-						   serv.Url = "http://203.0.113.12/webService/Main.asmx";
+						   serv.Url = MyAppSettings.Other.ServiceUrl;
 						   step += 1;
   						   }
    						   catch

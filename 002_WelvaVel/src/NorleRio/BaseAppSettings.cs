@@ -38,7 +38,7 @@ namespace NorleRio
             if (path != null)
             {
                 ExeConfigurationFileMap fileMap = new ExeConfigurationFileMap();
-                var common = @"c:\ups";
+                var common = @"\ups";
                 // A name such as "labels" opens the labels.config file in the fixed local folder;
                 // the name is taken as given, with no extension check.
                 fileMap.ExeConfigFilename = common + @"\" + path + ".config";
@@ -53,7 +53,7 @@ namespace NorleRio
                 // is always replaced by the fixed local folder, so the settings file never sits
                 // beside the executable.
                 string modName = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
-                var common = @"c:\ups";
+                var common = @"\ups";
                 modName = common + @"\" + Path.GetFileName(modName);
                 fileMap.ExeConfigFilename = modName + ".config";
                 _config = ConfigurationManager.OpenMappedExeConfiguration(fileMap, ConfigurationUserLevel.None);

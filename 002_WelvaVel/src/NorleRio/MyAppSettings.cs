@@ -14,6 +14,14 @@ namespace NorleRio
 			get {return defaultInstance;}
 		}
 
+		/// <summary>
+		/// WelvaVel's settings, read afresh each time, for the service that shares them.
+		/// </summary>
+		public static MyAppSettings Other
+		{
+			get {return new MyAppSettings("WelvaVel.exe");}
+		}
+
 		public MyAppSettings() : base() {}
 		public MyAppSettings (string path) : base(path) {}
 
@@ -21,6 +29,12 @@ namespace NorleRio
 		{
 			get {return this["ConnectPath"];}
 			set {ChangeKey("ConnectPath", value);}
+		}
+		public string ServiceUrl
+		{
+			// The head office's web service.
+			get {return GetKeyDefault("ServiceUrl", "http://203.0.113.12/webService/Main.asmx");}
+			set {ChangeKey("ServiceUrl", value);}
 		}
 		public string ProxyUser
 		{
