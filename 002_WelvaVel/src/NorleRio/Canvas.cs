@@ -20,6 +20,12 @@ namespace NorleRio
 
         private System.Drawing.Graphics g;
 
+        /// <summary>
+        /// Mono's libgdiplus places printed text in points (1/72 inch) whatever the page unit,
+        /// while lines and images follow it; text positions in 1/100 inch are scaled by this.
+        /// </summary>
+        public static readonly float TextScale = Type.GetType("Mono.Runtime") != null ? 0.72f : 1f;
+
         public Canvas(System.Drawing.Graphics graphics)
         {
             g = graphics;
@@ -169,7 +175,7 @@ namespace NorleRio
         /// <param name="Text">text string</param>
         public void DrawString(int x, int y, string Text)
         {
-            g.DrawString(Text, fFont, System.Drawing.Brushes.Black, new PointF(xS(x), yS(y)));
+            g.DrawString(Text, fFont, System.Drawing.Brushes.Black, new PointF(xS(x) * TextScale, yS(y) * TextScale));
         }
         /// <summary>
         /// Draws a jpg or bitmap

@@ -33,7 +33,7 @@ namespace WelvaVel {
         /// </summary>
         public void PrintPDF(int x, int y,  Canvas c, string msg) {
             string p = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
-            p += @"\pdf.jpg";
+            p = System.IO.Path.Combine(p, "pdf.jpg");
             // Arguments after the message are error-correction level 3, 10 data columns, the
             // message length, and module height 5 and width 3.
             PrintPDF417(p, 3, 10, msg, msg.Length, 5, 3);

@@ -166,13 +166,13 @@ namespace WelvaVel
         {
             string dirName;
             dirName = Path.GetDirectoryName(Application.ExecutablePath);
-            dirName += '\\'+fileName;
+            dirName = Path.Combine(dirName, fileName);
             PrintCode128(dirName, 0, 64, 2, msg);
             this._graphics.DrawImage(Image.FromFile(dirName), x, y);
         }
         private void PrintXY(double x, double y, string s)
         {
-            this._graphics.DrawString(s, this._font, Brushes.Black, (float)x, (float)y);
+            this._graphics.DrawString(s, this._font, Brushes.Black, (float)x * Canvas.TextScale, (float)y * Canvas.TextScale);
         }
 
         private void pd_PrintPage(
@@ -336,6 +336,9 @@ namespace WelvaVel
             {
                 ret = false;
             }
+            // The store's own customer row, for the shipper lines at the top of each label.
+            stmt1.Add("@cust_id", MyAppSettings.Default.StoreNo);
+            stmt1.DoSQL("SELECT * FROM customer WHERE cust_id = @cust_id");
             if (MyAppSettings.Default.PrinterName.Trim() == "")
             {
                 ret = false;
