@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using NorleRio;
 using Xunit;
 using W = WelvaVel::WelvaVel;
@@ -155,6 +156,25 @@ namespace Tests
             SqlStmt sql = new SqlStmt("mainconn");
             Assert.False(sql.DoSQL("SELECT * FROM outbox"));
             sql.Close();
+        }
+
+        [Fact]
+        public void SurveyFilesKeepTheServicesShape()
+        {
+            string name = Path.Combine(TestDb.Folder, "shape.svy");
+            XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
+            ns.Add("", "");
+            using (FileStream f = File.Create(name))
+                new XmlSerializer(typeof(CommService.DataXfer.Survey)).Serialize(f, new CommService.DataXfer.Survey { Key = 7, Title = "T", AnswerLabel3 = "Excellent", Questions = new[] { new CommService.DataXfer.Question { Text = "Q1" } } }, ns);
+            W.DataXfer.Survey survey = (W.DataXfer.Survey)W.Global.DeserializeObject(name, typeof(W.DataXfer.Survey));
+            Assert.Equal("7|T|Excellent|Q1", string.Join("|", survey.Key, survey.Title, survey.AnswerLabel3, survey.Questions[0].Text));
+
+            W.Global.SerializeObject(name, new W.DataXfer.SurveyResult { Key = 7, StoreNo = "0042", Name = "Pat", NoMore = true, Answers = new[] { new W.DataXfer.Answer { Text = "Q1", Ok = true } } }, typeof(W.DataXfer.SurveyResult));
+            CommService.DataXfer.SurveyResult result;
+            using (FileStream f = File.OpenRead(name))
+                result = (CommService.DataXfer.SurveyResult)new XmlSerializer(typeof(CommService.DataXfer.SurveyResult)).Deserialize(f);
+            File.Delete(name);
+            Assert.Equal("7|0042|Pat|True|Q1|True", string.Join("|", result.Key, result.StoreNo, result.Name, result.NoMore, result.Answers[0].Text, result.Answers[0].Ok));
         }
 
         [Fact]
