@@ -19,12 +19,12 @@ namespace Tests
     {
         static readonly string Schema = Path.Combine(TestDb.Folder, "WelvaVel.sql");
 
-        static object Field(object o, string name)
+        internal static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        static void Call(object o, string name)
+        internal static void Call(object o, string name)
         {
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
@@ -57,7 +57,7 @@ namespace Tests
         /// Opens the main window; its start runs the schema beside the program, which the tests
         /// keep for TestDb, so the file is put back.
         /// </summary>
-        static W.frmMain OpenMain(out bool schemaConsumed)
+        internal static W.frmMain OpenMain(out bool schemaConsumed)
         {
             string schema = File.ReadAllText(Schema);
             W.frmMain main = new W.frmMain();
