@@ -197,6 +197,8 @@ namespace WelvaVel
 				more = s.dbSkip();
 			}
 			s.Close();
+			// With none chosen, the account, factors and pickup go back to no carrier's.
+			if (cboCarrier.SelectedIndex < 0) cboCarrier_SelectedIndexChanged(cboCarrier, EventArgs.Empty);
 		}
 
 		private void rbBill_CheckedChanged(object sender, EventArgs e)
