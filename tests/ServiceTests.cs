@@ -41,26 +41,17 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// The started service's tests; its cycle is in CycleTests.cs.
+    /// </summary>
     [Collection("database")]
-    public class ServiceTests : IClassFixture<ServiceFixture>
+    public partial class ServiceTests : IClassFixture<ServiceFixture>
     {
         private readonly ServiceFixture fixture;
 
         public ServiceTests(ServiceFixture fixture)
         {
             this.fixture = fixture;
-        }
-
-        [Fact]
-        public void StartedServiceLogsAnswersOnRemotingAndRunsItsTimer()
-        {
-            string log = File.ReadAllText(Directory.GetFiles(Path.Combine(TestDb.Folder, "log"), "CommService*.log")[0]);
-            Assert.Contains("Made it past register...", log);
-            Assert.Equal(0, fixture.Remote.SendFlag);
-            Assert.Equal(1, fixture.Remote.MessageCount);
-            fixture.RunCycle();
-            Assert.Contains("Dialing...", ServiceFixture.Status());
-            Assert.Contains("Done...", ServiceFixture.Status());
         }
     }
 

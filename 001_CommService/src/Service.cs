@@ -764,10 +764,10 @@ namespace CommService
 
    		try
    		{
-			   String path = System.Windows.Forms.Application.ExecutablePath;
+			   String path = typeof(Service).Assembly.Location;
 	   		FileVersionInfo info = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
 
-			   path = Path.GetDirectoryName(path) + "\\welvavel.exe";
+			   path = Path.Combine(Path.GetDirectoryName(path), "WelvaVel.exe");
    			FileVersionInfo fnt = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
 
 			   serv.SetVersionInfo( MyAppSettings.Other.StoreNo, fnt.FileVersion, info.FileVersion );
