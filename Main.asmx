@@ -1,2 +1,0 @@
-<%-- Stand-in for the head office's web service page, Main.asmx: see Main.cs. --%>
-<%@ WebService Language="C#" Class="HeadOffice.Main, HeadOffice" %>
