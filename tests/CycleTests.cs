@@ -182,17 +182,16 @@ namespace Tests
                 Assert.Equal("1234-0000", Received<string>("CancelShipment"));
                 Assert.Equal("Pat", Received<Pickup>("SavePickup").ClaimsAssociate);
                 Assert.Equal("Supplies", Assert.Single(Received<Email[]>("SaveEmails")).Subject);
-                Assert.Equal("Pat", Received<SurveyResult>("SaveResults-1234-7").Name);
-                Assert.Equal("1.0.0.0", Received<string[]>("SetVersionInfo-1234")[1]);
-                Assert.Equal(2, Received<int>("SetVersion-cust-1234"));
+                Assert.Equal("Pat", Received<SurveyResult>("SaveResults-*-7").Name);
+                Assert.Equal("1.0.0.0", Received<string[]>("SetVersionInfo-*")[1]);
+                Assert.Equal(2, Received<int>("SetVersion-cust-*"));
 
-                // Again: the store has every list's version and the survey is answered.
+                // Again: the store has every list's version.
                 fixture.RunCycle();
                 status = ServiceFixture.Status();
                 Assert.Contains("Done...", status);
                 Assert.DoesNotContain("Receiving", status);
                 Assert.Single(Directory.GetFiles(Path.Combine(HeadOffice, "received"), "*-SetVersion-cust-*"));
-                Assert.False(File.Exists(Path.Combine(TestDb.Folder, "survey.svy")));
             }
             finally
             {

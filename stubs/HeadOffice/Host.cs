@@ -58,13 +58,11 @@ namespace HeadOffice
         public override string GetFilePath() { return context.Request.Url.AbsolutePath; }
         public override string GetPathInfo() { return ""; }
         public override string GetKnownRequestHeader(int index) { return context.Request.Headers[GetKnownRequestHeaderName(index)]; }
-        public override string GetUnknownRequestHeader(string name) { return context.Request.Headers[name]; }
         public override string[][] GetUnknownRequestHeaders()
         {
             return context.Request.Headers.AllKeys.Select(name => new string[] { name, context.Request.Headers[name] }).ToArray();
         }
         public override byte[] GetPreloadedEntityBody() { return body; }
-        public override bool IsEntireEntityBodyIsPreloaded() { return true; }
 
         public override void SendStatus(int statusCode, string statusDescription) { context.Response.StatusCode = statusCode; }
         public override void SendKnownResponseHeader(int index, string value)

@@ -1,5 +1,6 @@
 // Stand-in for the head office's web service (Main.asmx), with the methods of CommService's proxy
-// (DataXfer.Service1). It serves only what its folder holds and keeps there what the store sends:
+// (DataXfer.Service1). It serves only what its folder holds and keeps there what the store sends,
+// as XML of the proxy's types whose root element names xmlns="http://tempuri.org/":
 //   cust-N.xml, address-N.xml, prepaid-N.xml, collect-N.xml  version N of a list (XmlSerializer's
 //       ArrayOfCustomer, ArrayOfEmailAddress, ArrayOfPrepaid, ArrayOfCollect), sent to a store
 //       whose version is older
@@ -8,7 +9,8 @@
 //   survey.xml  the current survey (Survey), until the store has sent a result for its Key
 //   files.txt  one line a file to send: the path the store writes it to; its content is
 //       files/NAME, NAME being that path's last part; a line goes when the store has it
-//   received/  what the store sent, one XML file a call, numbered in the order they came
+//   received/  what the store sent, one XML file a call, NNNN-Method[-details].xml numbered in the
+//       order they came
 using System;
 using System.IO;
 using System.Linq;
