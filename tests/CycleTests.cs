@@ -124,9 +124,6 @@ namespace Tests
             string connect = Path.Combine(TestDb.Folder, "connect");
             Directory.CreateDirectory(connect);
             MakeCustomerDbf(Path.Combine(connect, "customer.dbf"));
-            // WelvaVel.exe sits beside the service; until WelvaVel is built here, a copy of the service stands for it.
-            if (!File.Exists(Path.Combine(TestDb.Folder, "WelvaVel.exe")))
-                File.Copy(Path.Combine(TestDb.Folder, "CommService.exe"), Path.Combine(TestDb.Folder, "WelvaVel.exe"));
 
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
