@@ -3,6 +3,8 @@ extern alias WelvaVel;
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
 using System.Windows.Forms;
 using NorleRio;
 using Xunit;
@@ -17,6 +19,15 @@ namespace Tests
     [Collection("database")]
     public class ScreenTests
     {
+        /// <summary>
+        /// The message screen's tcp proxy would otherwise register a client channel named tcp in
+        /// the runner's process, and the service tests' fixture could then not register its own.
+        /// </summary>
+        static ScreenTests()
+        {
+            ChannelServices.RegisterChannel(new TcpClientChannel("screens", null), false);
+        }
+
         static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
@@ -103,11 +114,20 @@ namespace Tests
             sql.Close();
         }
 
+        /// <summary>
+        /// Opens the message screen talking to an in-process CommObject, the service's flags.
+        /// </summary>
         static W.frmMesgView OpenMessages()
         {
             W.frmMesgView view = new W.frmMesgView();
             view.Show();
+            Remote(view, new CommObject());
             return view;
+        }
+
+        static void Remote(W.frmMesgView view, object commObj)
+        {
+            view.GetType().GetField("commObj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, commObj);
         }
 
         static string Items(object listView)
@@ -252,7 +272,7 @@ namespace Tests
         public void PrintPutsTheMessageOnThePdfQueue()
         {
             TestDb.Reset();
-            string subject = Guid.NewGuid().ToString();
+            string subject = DateTime.Now.Ticks.ToString();
             Mail("inbox", DateTime.Now, "Head Office", subject, true);
             Setting("PrinterName", "PDF");
             DirectoryInfo pdfs = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
@@ -300,14 +320,13 @@ namespace Tests
         {
             TestDb.Reset();
             W.frmMesgView view = OpenMessages();
-            FieldInfo commObj = view.GetType().GetField("commObj", BindingFlags.NonPublic | BindingFlags.Instance);
             CommService.Service.SendFlag = 0;
             // Nothing listens on port 1.
-            commObj.SetValue(view, Activator.GetObject(typeof(CommObject), "tcp://localhost:1/CommService"));
+            Remote(view, Activator.GetObject(typeof(CommObject), "tcp://localhost:1/CommService"));
             Assert.Equal("", MessageBoxCaption(() => Call(view, "btnSendReceive_Click")));
             Assert.False(((Form)Field(view, "frmS")).Visible);
 
-            commObj.SetValue(view, new CommObject());
+            Remote(view, new CommObject());
             Call(view, "btnSendReceive_Click");
             int flag = CommService.Service.SendFlag;
             CommService.Service.SendFlag = 0;
@@ -321,7 +340,6 @@ namespace Tests
         {
             TestDb.Reset();
             W.frmMesgView view = OpenMessages();
-            view.GetType().GetField("commObj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, new CommObject());
             int count = CommService.Service.MessageCount;
             Call(view, "tmrMain_Tick");
             Mail("inbox", DateTime.Now, "Head Office", "New", false);
