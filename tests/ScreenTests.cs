@@ -38,7 +38,7 @@ namespace Tests
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
         }
 
-        static void Setting(string name, object value)
+        internal static void Setting(string name, object value)
         {
             Type settings = typeof(W.frmMain).Assembly.GetType("NorleRio.MyAppSettings");
             settings.GetProperty(name).SetValue(settings.GetProperty("Default").GetValue(null), value);
@@ -48,7 +48,7 @@ namespace Tests
         /// Runs act; when a form whose type is named typeName opens meanwhile, runs onOpen on it.
         /// Returns whether it opened.
         /// </summary>
-        static bool WhenOpen(string typeName, Action<Form> onOpen, Action act)
+        internal static bool WhenOpen(string typeName, Action<Form> onOpen, Action act)
         {
             bool opened = false;
             Timer t = new Timer { Interval = 200 };
@@ -79,7 +79,7 @@ namespace Tests
             return caption;
         }
 
-        static string Rows(string select, params string[] columns)
+        internal static string Rows(string select, params string[] columns)
         {
             SqlStmt sql = new SqlStmt("mainconn");
             string rows = "";

@@ -15,47 +15,31 @@ namespace Tests
     [Collection("database")]
     public class ShipmentTests
     {
-        static void Setting(string name, object value)
-        {
-            Type t = typeof(W.frmMain).Assembly.GetType("NorleRio.MyAppSettings");
-            t.GetProperty(name).SetValue(t.GetProperty("Default").GetValue(null), value);
-        }
-
         static Control Ctl(W.frmMain main, string name)
         {
             return (Control)WelvaVelTests.Field(main, name);
         }
 
         /// <summary>
-        /// Runs act and answers the dialog of type T that it opens: fill, then OK.
+        /// Runs the button's handler; returns the caption of the message box it shows, or null.
         /// </summary>
-        static void Answer<T>(Action<T> fill, Action act) where T : Form
+        static string Click(W.frmMain main, string handler)
         {
-            Timer t = new Timer { Interval = 200 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f is T)
-                    {
-                        t.Stop();
-                        fill((T)f);
-                        f.DialogResult = DialogResult.OK;
-                        break;
-                    }
-            };
-            t.Start();
-            act();
-            t.Dispose();
+            return WelvaVelTests.CloseMessageBox(() => WelvaVelTests.Call(main, handler));
         }
 
+        /// <summary>
+        /// The main window with the store's and a ship-to customer, two prepaid carriers (the second
+        /// the default, taking pickups), the ship-to chosen and two skids of goods entered.
+        /// </summary>
         static W.frmMain Open(string sql)
         {
-            Setting("StoreNo", "0123");
-            Setting("PrinterName", "PDF");
-            Setting("Copies", 1);
-            Setting("EnablePickup", true);
-            Setting("PickupContact", "Pat Dock");
-            Setting("PickupPhone", "555-0100");
+            ScreenTests.Setting("StoreNo", "0123");
+            ScreenTests.Setting("PrinterName", "PDF");
+            ScreenTests.Setting("Copies", 1);
+            ScreenTests.Setting("EnablePickup", true);
+            ScreenTests.Setting("PickupContact", "Pat Dock");
+            ScreenTests.Setting("PickupPhone", "555-0100");
             TestDb.Reset();
             SqlStmt s = new SqlStmt("mainconn");
             s.DoSQL("INSERT INTO customer (cust_id, comp_name, addr_1, city, province, post_code, country) VALUES ('0123', 'Store 123', '1 Main St', 'Toronto', 'ON', 'M1M 1M1', 'CA')");
@@ -77,25 +61,6 @@ namespace Tests
             return main;
         }
 
-        static string Rows(string sql, params string[] cols)
-        {
-            SqlStmt s = new SqlStmt("mainconn");
-            string rows = "";
-            for (bool more = s.DoSQL(sql); more; more = s.dbSkip())
-                rows += string.Join("|", Array.ConvertAll(cols, c => s.fetch(c))) + ";";
-            s.Close();
-            return rows;
-        }
-
-        static DateTime Date(string sql)
-        {
-            SqlStmt s = new SqlStmt("mainconn");
-            s.DoSQL(sql);
-            DateTime d = s.dtfetch("d");
-            s.Close();
-            return d;
-        }
-
         [Fact]
         public void ShipmentEnteredInTheWindowIsSavedForTheService()
         {
@@ -107,10 +72,25 @@ namespace Tests
             Ctl(main, "txtCarBOL").Text = "CB 555";
             Ctl(main, "txtDeclVal").Text = "1500";
             Ctl(main, "txtDescription").Text = "Printers";
-            Answer<W.frmTPB>(f => { f.txtName.Text = "Third Party Inc"; f.txtAddr1.Text = "5 Bay St"; f.txtCity.Text = "Toronto"; f.txtProvince.Text = "ON"; f.txtPostal.Text = "M5J 2N8"; },
-                () => ((RadioButton)Ctl(main, "rbTPB")).Checked = true);
-            Answer<W.frmDG>(f => { f.txtPkgs.Text = "1"; f.txtUN.Text = "1203"; f.txtWeight.Text = "20"; f.txtDesc.Text = "Gasoline"; },
-                () => ((CheckBox)Ctl(main, "chkDG")).Checked = true);
+            Assert.True(ScreenTests.WhenOpen("frmTPB", f =>
+            {
+                W.frmTPB t = (W.frmTPB)f;
+                t.txtName.Text = "Third Party Inc";
+                t.txtAddr1.Text = "5 Bay St";
+                t.txtCity.Text = "Toronto";
+                t.txtProvince.Text = "ON";
+                t.txtPostal.Text = "M5J 2N8";
+                f.DialogResult = DialogResult.OK;
+            }, () => ((RadioButton)Ctl(main, "rbTPB")).Checked = true));
+            Assert.True(ScreenTests.WhenOpen("frmDG", f =>
+            {
+                W.frmDG d = (W.frmDG)f;
+                d.txtPkgs.Text = "1";
+                d.txtUN.Text = "1203";
+                d.txtWeight.Text = "20";
+                d.txtDesc.Text = "Gasoline";
+                f.DialogResult = DialogResult.OK;
+            }, () => ((CheckBox)Ctl(main, "chkDG")).Checked = true));
             DataGridView c = (DataGridView)Ctl(main, "dgvClaims");
             c.Rows.Add("CL-1", "RA-9");
             c.Rows.Add("CL-2", "RA-8");
@@ -119,20 +99,17 @@ namespace Tests
             Ctl(main, "txtPickEmail").Text = "dock@acme.example";
             Ctl(main, "txtNotes1").Text = "Side door";
             // No message: neither a refusal nor a printing error.
-            Assert.Null(WelvaVelTests.CloseMessageBox(() => WelvaVelTests.Call(main, "btnSave_Click")));
+            Assert.Null(Click(main, "btnSave_Click"));
             Assert.NotEqual(bol, Ctl(main, "txtBOL").Text);
             main.Dispose();
 
-            Assert.Equal(bol + "|CB 555|Fast Freight|C77|PP-1|Acme Ltd|Jane Doe|555-1234|9 King St|Ottawa|ON|K1A 0A1|CA|Printers|TPB|Third Party Inc|5 Bay St|Toronto|ON|M5J 2N8|CA|1500|4|2|640|73.3333333333333|12.5|350|CL-1|CL-2|RA-9|RA-8|True|1|1203|20|Gasoline|True|True|False|dock@acme.example;",
-                Rows("SELECT * FROM shipment", "bol_no", "car_bol_no", "c_name", "cust_id", "account", "st_name", "st_contact", "st_phone", "st_addr_1", "st_city", "st_prov", "st_postal", "st_country", "description", "bill_opt",
+            Assert.Equal(bol + "|CB 555|Fast Freight|C77|PP-1|Acme Ltd|Jane Doe|555-1234|9 King St|Ottawa|ON|K1A 0A1|CA|Printers|TPB|Third Party Inc|5 Bay St|Toronto|ON|M5J 2N8|CA|1500|4|2|640|73.3333333333333|12.5|350|CL-1|CL-2|RA-9|RA-8|True|1|1203|20|Gasoline|True|" + DateTime.Today + "|True|False|dock@acme.example|;",
+                ScreenTests.Rows("SELECT * FROM shipment", "bol_no", "car_bol_no", "c_name", "cust_id", "account", "st_name", "st_contact", "st_phone", "st_addr_1", "st_city", "st_prov", "st_postal", "st_country", "description", "bill_opt",
                     "bt_name", "bt_addr_1", "bt_city", "bt_prov", "bt_postal", "bt_country", "decl_val", "pieces", "skids", "weight", "volume", "cube_factor", "min_weight", "claims", "ra_nums",
-                    "dg_flag", "dg_pkgs", "dg_haz_mat", "dg_weight", "dg_desc", "pick_flag", "pick_lift_gate", "pick_heat_cool", "pick_email"));
-            Assert.Equal(DateTime.Today, Date("SELECT pick_date AS d FROM shipment"));
-            Assert.Equal(bol + "|48|40|36|320;" + bol + "|48|40|30|320;", Rows("SELECT * FROM volume ORDER BY id", "bol_no", "length", "width", "height", "weight"));
-            Assert.Equal("S|" + bol + "||||False|False|||;P|" + bol + "|Pat Dock||dock@acme.example|False|True|555-0100|Side door|;",
-                Rows("SELECT * FROM commands ORDER BY id", "command", "bol_no", "claims_associate", "early", "email", "heated", "liftgate", "phone", "notes1", "notes2"));
-            Assert.Equal(DateTime.Today, Date("SELECT reqdate AS d FROM commands WHERE command = 'P'"));
-            Assert.Equal(DateTime.Today.AddHours(17), Date("SELECT latest AS d FROM commands WHERE command = 'P'"));
+                    "dg_flag", "dg_pkgs", "dg_haz_mat", "dg_weight", "dg_desc", "pick_flag", "pick_date", "pick_lift_gate", "pick_heat_cool", "pick_email"));
+            Assert.Equal(bol + "|48|40|36|320|;" + bol + "|48|40|30|320|;", ScreenTests.Rows("SELECT * FROM volume ORDER BY id", "bol_no", "length", "width", "height", "weight"));
+            Assert.Equal("S|" + bol + "||||||False|False||||;P|" + bol + "|Pat Dock|" + DateTime.Today + "||" + DateTime.Today.AddHours(17) + "|dock@acme.example|False|True|555-0100|Side door||;",
+                ScreenTests.Rows("SELECT * FROM commands ORDER BY id", "command", "bol_no", "claims_associate", "reqdate", "early", "latest", "email", "heated", "liftgate", "phone", "notes1", "notes2"));
         }
 
         [Fact]
@@ -140,12 +117,12 @@ namespace Tests
         {
             W.frmMain main = Open(null);
             main.cboCompName.Text = "";
-            Assert.Equal("Invalid entry", WelvaVelTests.CloseMessageBox(() => WelvaVelTests.Call(main, "btnSave_Click")));
+            Assert.Equal("Invalid entry", Click(main, "btnSave_Click"));
             main.cboCompName.Text = "Acme Ltd";
             Ctl(main, "txtWeight").Text = "0";
-            Assert.Equal("Invalid entry", WelvaVelTests.CloseMessageBox(() => WelvaVelTests.Call(main, "btnSave_Click")));
+            Assert.Equal("Invalid entry", Click(main, "btnSave_Click"));
             main.Dispose();
-            Assert.Equal("", Rows("SELECT * FROM shipment", "bol_no"));
+            Assert.Equal("", ScreenTests.Rows("SELECT * FROM shipment", "bol_no"));
         }
 
         [Fact]
@@ -153,11 +130,11 @@ namespace Tests
         {
             W.frmMain main = Open("INSERT INTO shipment (bol_no) VALUES ('0123001601')");
             Ctl(main, "txtFindBOL").Text = "0123001699";
-            Assert.NotNull(WelvaVelTests.CloseMessageBox(() => WelvaVelTests.Call(main, "btnCancelShip_Click")));
+            Assert.NotNull(Click(main, "btnCancelShip_Click"));
             Ctl(main, "txtFindBOL").Text = "0123001601";
-            Assert.Null(WelvaVelTests.CloseMessageBox(() => WelvaVelTests.Call(main, "btnCancelShip_Click")));
+            Assert.Null(Click(main, "btnCancelShip_Click"));
             main.Dispose();
-            Assert.Equal("D|0123001601;", Rows("SELECT * FROM commands", "command", "bol_no"));
+            Assert.Equal("D|0123001601|;", ScreenTests.Rows("SELECT * FROM commands", "command", "bol_no"));
         }
     }
 }
