@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using NorleRio;
 using Xunit;
 using W = WelvaVel::WelvaVel;
+using static Tests.WelvaVelTests;
 
 namespace Tests
 {
@@ -26,16 +27,6 @@ namespace Tests
         static ScreenTests()
         {
             ChannelServices.RegisterChannel(new TcpClientChannel("screens", null), false);
-        }
-
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string name, EventArgs e = null)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
         }
 
         internal static void Setting(string name, object value)

@@ -24,9 +24,9 @@ namespace Tests
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        internal static void Call(object o, string name)
+        internal static void Call(object o, string name, EventArgs e = null)
         {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
         }
 
         /// <summary>
@@ -35,21 +35,7 @@ namespace Tests
         public static string CloseMessageBox(Action act)
         {
             string caption = null;
-            Timer t = new Timer { Interval = 200 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        t.Stop();
-                        caption = f.Text;
-                        f.Close();
-                        break;
-                    }
-            };
-            t.Start();
-            act();
-            t.Dispose();
+            ScreenTests.WhenOpen("MessageBoxForm", f => { caption = f.Text; f.Close(); }, act);
             return caption;
         }
 
