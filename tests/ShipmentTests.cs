@@ -113,6 +113,27 @@ namespace Tests
         }
 
         [Fact]
+        public void CollectShipmentAfterANewCustomerListTakesItsOwnAddressAndCollectFactors()
+        {
+            W.frmMain main = Open("INSERT INTO collect (name, account, cust_id, cube_fact, min_weight) VALUES ('Acme Carrier', 'AC-7', 'C77', 8, 100)");
+            // The service's new customer list: the rows again, under other ids.
+            SqlStmt s = new SqlStmt("mainconn");
+            s.DoSQL("DELETE FROM customer");
+            s.DoSQL("INSERT INTO customer (cust_id, comp_name, addr_1, city) VALUES ('C77', 'Acme Ltd', '9 King St', 'Ottawa')");
+            s.DoSQL("INSERT INTO customer (cust_id, comp_name, addr_1, city) VALUES ('0123', 'Store 123', '1 Main St', 'Toronto')");
+            s.Close();
+            main.cboCompName.SelectedIndex = 1;
+            main.cboCompName.SelectedIndex = 0;
+            Assert.Equal("9 King St", Ctl(main, "txtAddr1").Text);
+            ((RadioButton)Ctl(main, "rbCOL")).Checked = true;
+            ((ComboBox)Ctl(main, "cboCarrier")).SelectedIndex = 0;
+            Assert.Equal("8|100", Ctl(main, "txtCube").Text + "|" + Ctl(main, "txtMinWeight").Text);
+            Assert.Null(Click(main, "btnSave_Click"));
+            main.Dispose();
+            Assert.Equal("COL|Acme Carrier|AC-7|C77|8|100|;", ScreenTests.Rows("SELECT * FROM shipment", "bill_opt", "c_name", "account", "cust_id", "cube_factor", "min_weight"));
+        }
+
+        [Fact]
         public void BlankCompanyOrZeroWeightIsRefused()
         {
             W.frmMain main = Open(null);

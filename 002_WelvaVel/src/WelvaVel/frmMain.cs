@@ -33,12 +33,13 @@ namespace WelvaVel
 			Global.ExecSQL();
 
 			SqlStmt s = new SqlStmt("mainconn");
-			bool more = s.DoSQL("SELECT id, comp_name FROM customer ORDER BY comp_name");
+			bool more = s.DoSQL("SELECT cust_id, comp_name FROM customer ORDER BY comp_name");
 			while (more)
 			{
-				// The row id kept in Tag finds the customer again when it is chosen.
+				// The cust_id kept in Tag finds the customer again when it is chosen, also after
+				// the service has received a new customer list.
 				myObject o = new myObject(s.fetch("comp_name"));
-				o.Tag = s.ifetch("id");
+				o.Tag = s.fetch("cust_id");
 				cboCompName.Items.Add(o);
 				more = s.dbSkip();
 			}
@@ -81,8 +82,8 @@ namespace WelvaVel
 			if (o == null) return;
 
 			SqlStmt s = new SqlStmt("mainconn");
-			s.Add("@id", o.Tag);
-			if (s.DoSQL("SELECT * FROM customer WHERE id = @id"))
+			s.Add("@cust_id", o.Tag);
+			if (s.DoSQL("SELECT * FROM customer WHERE cust_id = @cust_id"))
 			{
 				txtAddr1.Text = s.fetch("addr_1");
 				txtAddr2.Text = s.fetch("addr_2");
@@ -237,6 +238,20 @@ namespace WelvaVel
 			myObject o = cboCarrier.SelectedItem as myObject;
 			carrier = Global.LoadCarrier(o == null ? "" : o.ToString());
 			txtAccount.Text = o == null ? "" : (string)o.Tag;
+			// A collect account's factors are those of its collect row.
+			if (rbCOL.Checked && o != null)
+			{
+				SqlStmt s = new SqlStmt("mainconn");
+				s.Add("@cust_id", custId);
+				s.Add("@name", o.ToString());
+				s.Add("@account", txtAccount.Text);
+				if (s.DoSQL("SELECT * FROM collect WHERE cust_id = @cust_id AND name = @name AND account = @account"))
+				{
+					carrier.CubeFactor = s.dfetch("cube_fact");
+					carrier.MinWeight = s.ifetch("min_weight");
+				}
+				s.Close();
+			}
 			txtCube.Text = carrier.CubeFactor.ToString();
 			txtMinWeight.Text = carrier.MinWeight.ToString();
 			// Pickups are offered only where the store allows them and the carrier takes them.
