@@ -87,6 +87,70 @@ namespace Tests
             dbf.Close();
         }
 
+        /// <summary>
+        /// A head office on a free port of 127.0.0.1 that saves shipments and refuses every other
+        /// upload.
+        /// </summary>
+        static HttpListener Refusing(out string url)
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            url = string.Format("http://127.0.0.1:{0}/", ((IPEndPoint)probe.LocalEndpoint).Port);
+            probe.Stop();
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            new System.Threading.Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext call;
+                    try { call = listener.GetContext(); } catch { return; }
+                    string method = call.Request.Headers["SOAPAction"].Trim('"').Substring("http://tempuri.org/".Length);
+                    byte[] answer = Encoding.UTF8.GetBytes(string.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><{0}Response xmlns=\"http://tempuri.org/\"><{0}Result>{1}</{0}Result></{0}Response></soap:Body></soap:Envelope>",
+                        method, method == "SaveShipment" ? "true" : "false"));
+                    call.Response.ContentType = "text/xml; charset=utf-8";
+                    call.Response.OutputStream.Write(answer, 0, answer.Length);
+                    call.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+
+        [Fact]
+        public void RefusedUploadsStayQueuedAndEndTheCycle()
+        {
+            TestDb.Reset();
+            Insert("shipment", "bol_no", "1234-0001");
+            Insert("shipment", "bol_no", "1234-0002");
+            Insert("commands", "command", "S", "bol_no", "1234-0001");
+            Insert("commands", "command", "S", "bol_no", "1234-0002");
+            Insert("commands", "command", "P", "bol_no", "1234-0001");
+            Insert("outbox", "msgfrom", "Pat", "sent", false);
+            string url;
+            HttpListener headOffice = Refusing(out url);
+            CommService.Service service = new CommService.Service();
+            System.Reflection.BindingFlags field = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(CommService.Service).GetField("serv", field).SetValue(service, new Service1 { Url = url });
+            typeof(CommService.Service).GetField("statusStream", field).SetValue(service, new StreamWriter(new MemoryStream()));
+            try
+            {
+                // Sending shipments, pickups and emails: each refusal hangs up.
+                foreach (int from in new[] { 13, 14, 15 })
+                {
+                    object[] step = { from };
+                    typeof(CommService.Service).GetMethod("Communicate", field).Invoke(service, step);
+                    Assert.Equal(99, step[0]);
+                }
+            }
+            finally
+            {
+                headOffice.Stop();
+            }
+            Assert.Equal("S|1234-0001|;S|1234-0002|;P|1234-0001|;", ScreenTests.Rows("SELECT * FROM commands ORDER BY id", "command", "bol_no"));
+            Assert.Equal("0", Fetch("SELECT COUNT(*) AS n FROM outbox WHERE sent = 1", "n"));
+        }
+
         [Fact]
         public void OneCycleTradesEverythingWithTheHeadOfficeAndListsComeOnce()
         {

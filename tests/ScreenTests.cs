@@ -140,6 +140,25 @@ namespace Tests
             ((ListView)Field(carriers, tab == 0 ? "listPrepaid" : "listCollect")).Items[0].Selected = true;
         }
 
+        /// <summary>
+        /// The database connections this process holds open, as file handles on WelvaVel.db.
+        /// </summary>
+        static int OpenConnections()
+        {
+            int n = 0;
+            byte[] target = new byte[4096];
+            foreach (string fd in Directory.GetFiles("/proc/self/fd"))
+            {
+                int length = readlink(fd, target, target.Length);
+                if (length > 0 && System.Text.Encoding.UTF8.GetString(target, 0, length).EndsWith("WelvaVel.db"))
+                    n++;
+            }
+            return n;
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
         [Fact]
         public void CarriersAddedEditedAndDeletedLandInTheirTables()
         {
@@ -177,6 +196,13 @@ namespace Tests
             }
             Assert.Equal("", Rows("SELECT name FROM prepaid UNION SELECT name FROM collect", "name"));
             carriers.Dispose();
+
+            // Reading a carrier's settings, as the lists do, leaves no connection open.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            int open = OpenConnections();
+            W.Global.LoadCarrier("Purolator");
+            Assert.Equal(open, OpenConnections());
         }
 
         [Fact]

@@ -133,6 +133,52 @@ namespace Tests
             Assert.Equal("COL|Acme Carrier|AC-7|C77|8|100|;", ScreenTests.Rows("SELECT * FROM shipment", "bill_opt", "c_name", "account", "cust_id", "cube_factor", "min_weight"));
         }
 
+        /// <summary>
+        /// The right end of the ink in rows top to bottom of a page drawn by the skid label.
+        /// </summary>
+        static int InkRight(System.Drawing.Bitmap page, int top, int bottom)
+        {
+            int right = 0;
+            for (int y = top; y < bottom; y++)
+                for (int x = right; x < page.Width; x++)
+                    if (page.GetPixel(x, y).GetBrightness() < 0.5f)
+                        right = x;
+            return right;
+        }
+
+        [Fact]
+        public void LongShipToAddressPrintsSmallerOnTheSkidLabel()
+        {
+            string line = new string('W', 30);
+            TestDb.Reset();
+            SqlStmt s = new SqlStmt("mainconn");
+            s.Add("@addr", line);
+            s.DoSQL("INSERT INTO shipment (bol_no, st_addr_1, skids) VALUES ('0123001601', @addr, 1)");
+            s.Close();
+            Type skid = typeof(W.frmMain).Assembly.GetType("WelvaVel.PrintSkid");
+            object label = Activator.CreateInstance(skid, true);
+            // WelvaVel's own SqlStmt, the type of the label's statements.
+            WelvaVel::NorleRio.SqlStmt shipment = new WelvaVel::NorleRio.SqlStmt("mainconn"), store = new WelvaVel::NorleRio.SqlStmt("mainconn");
+            shipment.DoSQL("SELECT * FROM shipment");
+            store.DoSQL("SELECT * FROM customer");
+            System.Reflection.BindingFlags field = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            skid.GetField("stmt", field).SetValue(label, shipment);
+            skid.GetField("stmt1", field).SetValue(label, store);
+            using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(2400, 400))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(page))
+            {
+                g.Clear(System.Drawing.Color.White);
+                skid.GetMethod("pd_PrintPage", field).Invoke(label, new object[] { null, new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 1100, 850), new System.Drawing.Rectangle(0, 0, 1100, 850), new System.Drawing.Printing.PageSettings()) });
+                // The address line alone between the empty name and the city line.
+                float small = g.MeasureString(line, new System.Drawing.Font("Arial", 30, System.Drawing.FontStyle.Bold)).Width;
+                float large = g.MeasureString(line, new System.Drawing.Font("Arial", 45, System.Drawing.FontStyle.Bold)).Width;
+                float scale = (float)typeof(W.frmMain).Assembly.GetType("NorleRio.Canvas").GetField("TextScale").GetValue(null);
+                Assert.InRange(InkRight(page, (int)(260 * scale), (int)(315 * scale)) - 120 * scale, small / 2, (small + large) / 2);
+            }
+            shipment.Close();
+            store.Close();
+        }
+
         [Fact]
         public void BlankCompanyOrZeroWeightIsRefused()
         {

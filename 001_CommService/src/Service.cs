@@ -89,6 +89,9 @@ namespace CommService
 
       private void Display( string mess )
       {
+         // Between cycles there is no status file to write to.
+         if (statusStream == null)
+            return;
          statusStream.WriteLine( mess );
          statusStream.Flush();
       }
@@ -617,8 +620,6 @@ namespace CommService
 
 				   if (!serv.SaveShipment( ship ))
 					   good = false;
-				   else
-				      del.DoSQL("DELETE FROM commands WHERE id = " + sql.ifetch("id").ToString());
 			   }
 			   catch (Exception e)
 			   {
@@ -649,12 +650,20 @@ namespace CommService
       	   {
 				   if (!serv.SaveVolumes( volumes ))
 					   good = false;
+				   else
+				      // The command goes once shipment and volumes are both saved, so a failed
+				      // upload is sent again on the next cycle.
+				      del.DoSQL("DELETE FROM commands WHERE id = " + sql.ifetch("id").ToString());
       	   }
       	   catch (Exception e)
       	   {
 	            Global.messLog.Flush("SaveVolumes exception: " + e.Message);
    	         Display("SaveVolumes exception: " + e.Message);
     	       good = false;
+			   }
+			   if (!good)
+			   {
+				   break;
 			   }
 				is_good = sql.dbSkip();
 			}
@@ -719,9 +728,8 @@ namespace CommService
                   }
                   try
                   {
-                     FileStream nf = new FileStream( Path.ChangeExtension( list[i], ".tmp" ), FileMode.Append, FileAccess.Write );
-                     nf.Write( block, 0, count );
-                     nf.Close();
+                     using (FileStream nf = new FileStream( Path.ChangeExtension( list[i], ".tmp" ), FileMode.Append, FileAccess.Write ))
+                        nf.Write( block, 0, count );
                   }
                   catch
                   {
@@ -1211,12 +1219,16 @@ namespace CommService
 					   Display("Sending pickups");
 					   if (SendPickups())
 						   step += 1;
+					   else
+						   step = 99;
 					   break;
 
 				   case 15:
    					Display("Sending emails");
 					   if (SendEmails())
 						   step += 1;
+					   else
+						   step = 99;
 					   break;
 
                case 16:
@@ -1230,6 +1242,7 @@ namespace CommService
 					   rasDisplay.Disconnect();
 					   Display("Done...");
 					   statusStream.Close();
+					   statusStream = null;
 					   step = 0;
 					   break;
 				}
@@ -1238,7 +1251,8 @@ namespace CommService
 		   {
 		      Global.messLog.Flush("Outer exception step: " + step.ToString() + " " + e.Message);
 			   Display("Outer exception step: " + step.ToString() + " " + e.Message);
-			   step = 0;
+			   // Once connected, the line is still hung up and the status file closed.
+			   step = (step > 3 && step != 99) ? 99 : 0;
 		   }
 		}
 

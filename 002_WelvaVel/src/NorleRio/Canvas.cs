@@ -161,11 +161,9 @@ namespace NorleRio
         /// <param name="bottom">y coord</param>
         public void FillRectScaled(int left, int top, int right, int bottom)
         {
-            RectangleF r = new RectangleF();
-            // r is an empty rectangle, so r.X and r.Y are zero, and the width and height passed
-            // are the scaled right and bottom values themselves, not differences from left and
-            // top.
-            g.DrawRectangle(this.fPen, xS(left), yS(top), xS(right) - r.X, yS(bottom) - r.Y);
+            RectangleF r = RectangleF.FromLTRB(xS(left), yS(top), xS(right), yS(bottom));
+            // Width and height are the scaled differences from left and top.
+            g.DrawRectangle(this.fPen, r.X, r.Y, r.Width, r.Height);
         }
         /// <summary>
         /// Draws text using default font
@@ -185,8 +183,7 @@ namespace NorleRio
         /// <param name="jpgName">file name including the file ext</param>
         public void DrawImage(int x, int y, string jpgName)
         {
-            // The file is loaded on every call and the image is not disposed here, which keeps the
-            // file locked until it is collected.
+            // The file is loaded on every call and disposed once drawn, which frees the file.
             System.Drawing.Image jpgImage = System.Drawing.Image.FromFile(jpgName);
             // The image is drawn at half its pixel size and is not passed through the xS or yS
             // scale.
@@ -195,6 +192,7 @@ namespace NorleRio
 
             RectangleF rf = new RectangleF(xS(x), yS(y), lw, lh);
             g.DrawImage(jpgImage, rf);
+            jpgImage.Dispose();
         }
     }
 }

@@ -111,10 +111,12 @@ namespace NorleRio
             int ndx = this.FindIndex(colName);
             if (ndx != -1)
             {
-                // Removes from the three parallel lists together so their indexes stay aligned.
+                // Removes from the parallel lists together so their indexes stay aligned.
                 ColumnList.RemoveAt(ndx);
                 ValueList.RemoveAt(ndx);
                 QuotedList.RemoveAt(ndx);
+                if (ndx < CompareList.Count)
+                    CompareList.RemoveAt(ndx);
             }
         }
 		/// <summary>
@@ -155,10 +157,10 @@ namespace NorleRio
 		public int Change(string colName, string value, bool quotes)
 		{
 			// Overwrites in place and keeps the column's position. An unknown column is appended
-			// through Add.
+			// through Add, whose count is one past its index.
 			int ndx = this.FindIndex(colName);
 			if (ndx == -1)
-				ndx = this.Add(colName, value, quotes);
+				ndx = this.Add(colName, value, quotes) - 1;
 			else 
             {
                 string s = value;
@@ -292,7 +294,7 @@ namespace NorleRio
 
         public int Add(string colName, double f)
         {
-            return Add(colName, f.ToString(), false);
+            return Add(colName, f.ToString(System.Globalization.CultureInfo.InvariantCulture), false);
         }
 
         public int Add(string colName, bool b)
@@ -426,8 +428,8 @@ namespace NorleRio
         }
         public int Add(string colName, Object o, bool NoNulls)
         {
-            // Dispatches on runtime type. Other value types such as decimal go in unquoted through
-            // ToString. Null, DBNull and unhandled reference types become the keyword null, or add
+            // Dispatches on runtime type. Other value types such as decimal go in unquoted as
+            // invariant text, so a decimal point is never a comma. Null, DBNull and unhandled reference types become the keyword null, or add
             // nothing and return -1 when NoNulls is set.
             if (o != null && !(o is DBNull))
             {
@@ -447,7 +449,7 @@ namespace NorleRio
                 {
                     try
                     {
-                        return Add(colName, o.ToString(), false);
+                        return Add(colName, Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture), false);
                     }
                     catch { }
                 }

@@ -197,13 +197,13 @@ namespace NorleRio
                 }
                 s.Answers = answers.ToArray();
                 WelvaVel.Global.SerializeObject(WelvaVel.Global.ResultName, s, s.GetType());
+                // Only a saved survey gives the caller OK; after an error the dialog stays open.
+                DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(String.Format("Error saving survey {0}", ex.Message));
             }
-            // Reached even after a save error, so the caller still gets OK.
-            DialogResult = DialogResult.OK;
         }
     }
 }

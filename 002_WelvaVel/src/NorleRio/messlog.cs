@@ -81,7 +81,7 @@ namespace NorleRio
 
 			// A name not starting with a backslash or a drive letter is taken relative to the
 			// application folder.
-			if (!fLogFileName.StartsWith(@"\") && !(fLogFileName.Substring(1,1) == @":"))
+			if (!fLogFileName.StartsWith(@"\") && !(fLogFileName.Length > 1 && fLogFileName.Substring(1,1) == @":"))
 				fLogFileName = ApplicationPath() + fLogFileName;
 
 			fLogFileName = System.IO.Path.GetFullPath(fLogFileName);
@@ -91,8 +91,10 @@ namespace NorleRio
 			{
 				// With one file per day the name gets a day suffix: Messages.log on a Tuesday
 				// becomes Messages3.log (DayOfWeek 2 plus 1). With FullMonth the day of the month
-				// (1 to 31) is used, so a file is reused a month later.
+				// (1 to 31) is used, so a file is reused a month later. With OverWrite a day's file
+				// left from an earlier week or month is deleted; one written today is kept.
 				OpenFile = GetDtFileName();
+				if (OverWrite) if(myFile.Exists(OpenFile) && System.IO.File.GetLastWriteTime(OpenFile).Date != System.DateTime.Today) myFile.Delete(OpenFile);
 			}
 			else
 			{
@@ -445,9 +447,11 @@ namespace NorleRio
 		public static string ExportCSV(System.Data.DataTable data, string aPath)
 		{
 			string fName = System.IO.Path.GetTempFileName();
+			myFile.Delete(fName);
 			if (!aPath.EndsWith("\\")) aPath += "\\";
-			// The CSV name is borrowed from a fresh temp file name to make it unique. Values are
-			// written unquoted, and the name is returned even if writing failed.
+			// The CSV name is borrowed from a fresh temp file name, whose file is then deleted, to
+			// make it unique. A value holding a comma, quote or line break is quoted, and null is
+			// returned if writing failed.
 			string result = System.IO.Path.GetFileNameWithoutExtension(fName) + ".csv";
 			try
 			{
@@ -462,7 +466,7 @@ namespace NorleRio
 						for(int i = 0; i < data.Columns.Count; i++) 
 						{
 							if (i > 0) s += ",";
-							s += data.Columns[i].ColumnName;
+							s += Quote(data.Columns[i].ColumnName);
 						}
 						sw.WriteLine(s);
 						foreach(System.Data.DataRow r in data.Rows)
@@ -471,7 +475,7 @@ namespace NorleRio
 							for(int i = 0; i < data.Columns.Count; i++)
 							{
 								if (i > 0) s += ",";
-								s += r[i];
+								s += Quote(r[i].ToString());
 							}
 							sw.WriteLine(s);
 						}
@@ -480,8 +484,14 @@ namespace NorleRio
 				}
 				finally {fs.Close();}
 			}
-			catch {}
+			catch {result = null;}
 			return result;
+		}
+
+		private static string Quote(string v)
+		{
+			if (v.IndexOfAny(new char[] {',', '"', '\r', '\n'}) < 0) return v;
+			return "\"" + v.Replace("\"", "\"\"") + "\"";
 		}
 	}
 }

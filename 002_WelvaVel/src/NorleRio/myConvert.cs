@@ -389,7 +389,8 @@ namespace NorleRio
         }
         /// <summary>
         /// Row 0 holds the column names, and each later row holds the values in that column order.
-        /// DBNull becomes an empty string. l2 can be reused because ToArray copies it.
+        /// DBNull, and a cell that cannot be read, become an empty string. l2 can be reused because
+        /// ToArray copies it.
         /// </summary>
         public static string[][] DataTableToStringArray(DataTable dt)
         {
@@ -428,6 +429,7 @@ namespace NorleRio
                         }
                         catch
                         {
+                            l2.Add("");
                         }
                     }
                     al1.Add(l2.ToArray());

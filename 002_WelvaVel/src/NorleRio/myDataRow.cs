@@ -158,8 +158,9 @@ namespace NorleRio
         }
         /// <summary>
         /// Bends a date format to fit the text before an exact parse. If the format has "tt" but
-        /// the text has no uppercase AM or PM, the "tt" is dropped and "h:" becomes "H:". If the
-        /// text has AM or PM but the format has no "tt", " tt" is appended and "H:" becomes "h:".
+        /// the text has no uppercase AM or PM, the "tt" is dropped and "h:" or "hh:" becomes "H:" or
+        /// "HH:". If the text has AM or PM but the format has no "tt", " tt" is appended and "H:" or
+        /// "HH:" becomes "h:" or "hh:".
         /// Then the colon counts are matched: extra seconds are removed, or ":s" is inserted.
         /// Example: text "03/04/2020 14:05:09" with "MM/dd/yyyy HH:mm" gives "MM/dd/yyyy HH:mm:s".
         /// Any exception returns the format as far as it was adjusted.
@@ -180,13 +181,13 @@ namespace NorleRio
                         {
                             au = "tt";
                         }
-                        fmt = fmt.Replace(au, string.Empty).Replace("h:", "H:");
+                        fmt = fmt.Replace(au, string.Empty).Replace("hh:", "HH:").Replace("h:", "H:");
                     }
                 }
                 else if (am_pm)
                 {
                     fmt = fmt + " tt";
-                    fmt = fmt.Replace("H:", "h:");
+                    fmt = fmt.Replace("HH:", "hh:").Replace("H:", "h:");
                 }
                 int foh1 = CountChars(":", fmt);
                 int foh2 = CountChars(":", s);

@@ -53,15 +53,16 @@ namespace WelvaVel
 		public static void CenterForm(System.Windows.Forms.Form f)
 		{
 			// Centres on the primary screen's working area; a form larger than it is pinned to the
-			// left or top edge.
-			if (f.Width < System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width) 
-				f.Left = (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - f.Width)/2;
+			// working area's left or top edge, beside a taskbar docked there.
+			System.Drawing.Rectangle area = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
+			if (f.Width < area.Width) 
+				f.Left = area.Left + (area.Width - f.Width)/2;
 			else
-				f.Left = 0;
-			if (f.Height < System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height) 
-				f.Top = (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - f.Height)/2;
+				f.Left = area.Left;
+			if (f.Height < area.Height) 
+				f.Top = area.Top + (area.Height - f.Height)/2;
 			else
-				f.Top = 0;
+				f.Top = area.Top;
 		}
 
 		public static string SurveyName
@@ -135,10 +136,9 @@ namespace WelvaVel
 			int i;
 			for(i = 0; i < array.Length; i++) array[i] = def;
 			int j = 0;
-			// A value without a comma leaves every slot at the default, so "80" yields all
-			// defaults. Extra entries beyond len are ignored, and entries that do not parse become
-			// 0.
-			if (args.Length > 1)
+			// An empty value leaves every slot at the default, and "80" sets only the first.
+			// Extra entries beyond len are ignored, and entries that do not parse become 0.
+			if (param.Trim().Length > 0)
 			{
 				foreach(string s in args)
 					if (j < len) array[j++] = ToInt32(s);
@@ -298,6 +298,7 @@ namespace WelvaVel
 				carrier.Pickup = sql.tfetch("pickup");
 				carrier.Email = sql.fetch("email");
 			}
+			sql.Close();
 			return carrier;
 		}
 

@@ -998,23 +998,29 @@ namespace WelvaVel {
             }
             // The page is only printed when a printer is set and both rows were found; the method
             // returns false in every other case.
-            if (bRetCode) 
+            try
             {
-                PrintDocument pd = new PrintDocument();
-                pd.PrinterSettings.PrinterName = MyAppSettings.Default.PrinterName;
-                // Copies is narrowed to short as PrinterSettings requires; a setting above 32767
-                // would wrap when cast.
-                pd.PrinterSettings.Copies =
-                    (short) MyAppSettings.Default.Copies;
-                // The drawing happens inside the PrintPage handler, so stmt and stmt1 must stay
-                // open until pd.Print returns.
-                pd.PrintPage += pd_PrintPage;
-                pd.Print();
+                if (bRetCode) 
+                {
+                    PrintDocument pd = new PrintDocument();
+                    pd.PrinterSettings.PrinterName = MyAppSettings.Default.PrinterName;
+                    // Copies is narrowed to short as PrinterSettings requires; a setting above 32767
+                    // would wrap when cast.
+                    pd.PrinterSettings.Copies =
+                        (short) MyAppSettings.Default.Copies;
+                    // The drawing happens inside the PrintPage handler, so stmt and stmt1 must stay
+                    // open until pd.Print returns.
+                    pd.PrintPage += pd_PrintPage;
+                    pd.Print();
+                }
             }
-            // PrintForeground already closes both statements after drawing, so on the printed path
-            // they are closed a second time here.
-            stmt.Close();
-            stmt1.Close();
+            finally
+            {
+                // PrintForeground already closes both statements after drawing, so on the printed
+                // path they are closed a second time here; a failed print closes them too.
+                stmt.Close();
+                stmt1.Close();
+            }
             return bRetCode;
         }
     }

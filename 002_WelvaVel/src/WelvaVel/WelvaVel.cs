@@ -168,7 +168,9 @@ namespace WelvaVel
             dirName = Path.GetDirectoryName(Application.ExecutablePath);
             dirName = Path.Combine(dirName, fileName);
             PrintCode128(dirName, 0, 64, 2, msg);
-            this._graphics.DrawImage(Image.FromFile(dirName), x, y);
+            // Disposed once drawn, so the file is free for the next barcode.
+            using (Image image = Image.FromFile(dirName))
+                this._graphics.DrawImage(image, x, y);
         }
         private void PrintXY(double x, double y, string s)
         {
@@ -228,8 +230,8 @@ namespace WelvaVel
             //Print Shipto Info
             lnspacing = 150;
             tst = stmt.fetch("st_name");
-            // A ship-to name longer than 21 characters drops to 30pt so it fits the label.
-            // Otherwise it prints at 45pt.
+            // A ship-to name or address line longer than 21 characters drops to 30pt so it fits
+            // the label. Otherwise it prints at 45pt.
             if (tst.Length > 21)
             {
                 this._font = new Font("Arial", 30, FontStyle.Bold);
@@ -248,7 +250,6 @@ namespace WelvaVel
             {
                 this._font = new Font("Arial", 45, FontStyle.Bold);
             }
-            this._font = new Font("Arial", 45, FontStyle.Bold);
             this.PrintXY(120, lnspacing += 55, tst);
             tst = stmt.fetch("st_addr_2");
             if (tst.Length > 21)
