@@ -88,8 +88,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// A head office on a free port of 127.0.0.1 that saves shipments and refuses every other
-        /// upload.
+        /// A head office on a free port of 127.0.0.1 that saves shipments and cancels and refuses
+        /// every other upload.
         /// </summary>
         static HttpListener Refusing(out string url)
         {
@@ -108,7 +108,7 @@ namespace Tests
                     try { call = listener.GetContext(); } catch { return; }
                     string method = call.Request.Headers["SOAPAction"].Trim('"').Substring("http://tempuri.org/".Length);
                     byte[] answer = Encoding.UTF8.GetBytes(string.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><{0}Response xmlns=\"http://tempuri.org/\"><{0}Result>{1}</{0}Result></{0}Response></soap:Body></soap:Envelope>",
-                        method, method == "SaveShipment" ? "true" : "false"));
+                        method, method == "SaveShipment" || method == "CancelShipment" ? "true" : "false"));
                     call.Response.ContentType = "text/xml; charset=utf-8";
                     call.Response.OutputStream.Write(answer, 0, answer.Length);
                     call.Response.Close();
@@ -125,8 +125,11 @@ namespace Tests
             Insert("shipment", "bol_no", "1234-0002");
             Insert("commands", "command", "S", "bol_no", "1234-0001");
             Insert("commands", "command", "S", "bol_no", "1234-0002");
+            Insert("commands", "command", "D", "bol_no", "1234-0001");
             Insert("commands", "command", "P", "bol_no", "1234-0001");
             Insert("outbox", "msgfrom", "Pat", "sent", false);
+            string result = Path.Combine(TestDb.Folder, "result.svy");
+            Write(result, new SurveyResult { Key = 7, StoreNo = "1234", Name = "Pat" }, null);
             string url;
             HttpListener headOffice = Refusing(out url);
             CommService.Service service = new CommService.Service();
@@ -142,13 +145,16 @@ namespace Tests
                     typeof(CommService.Service).GetMethod("Communicate", field).Invoke(service, step);
                     Assert.Equal(99, step[0]);
                 }
+                typeof(CommService.Service).GetMethod("SendResults", field).Invoke(service, null);
             }
             finally
             {
                 headOffice.Stop();
             }
-            Assert.Equal("S|1234-0001|;S|1234-0002|;P|1234-0001|;", ScreenTests.Rows("SELECT * FROM commands ORDER BY id", "command", "bol_no"));
+            Assert.Equal("S|1234-0001|;S|1234-0002|;D|1234-0001|;P|1234-0001|;", ScreenTests.Rows("SELECT * FROM commands ORDER BY id", "command", "bol_no"));
             Assert.Equal("0", Fetch("SELECT COUNT(*) AS n FROM outbox WHERE sent = 1", "n"));
+            Assert.True(File.Exists(result));
+            File.Delete(result);
         }
 
         [Fact]
@@ -172,7 +178,9 @@ namespace Tests
             Write(Path.Combine(HeadOffice, "survey.xml"), new Survey { Key = 7, Title = "Service", Questions = new[] { new Question { Text = "Speed?" } } });
             string received = Path.Combine(TestDb.Folder, "newfiles", "rates.txt");
             string rates = string.Join("\n", Enumerable.Range(1, 400).Select(i => "rate " + i));
-            File.WriteAllText(Path.Combine(HeadOffice, "files.txt"), received + "\n");
+            // The first file listed can't be read at the head office.
+            string missing = Path.Combine(TestDb.Folder, "newfiles", "missing.txt");
+            File.WriteAllText(Path.Combine(HeadOffice, "files.txt"), missing + "\n" + received + "\n");
             File.WriteAllText(Path.Combine(HeadOffice, "files", "rates.txt"), rates);
 
             // The store: a shipment with two volumes to send, a cancellation, a pickup, a mail, a survey result.
@@ -232,6 +240,8 @@ namespace Tests
                 Assert.True(File.Exists(Path.Combine(TestDb.Folder, "survey.svy")));
                 Assert.False(File.Exists(Path.Combine(TestDb.Folder, "result.svy")));
                 Assert.Equal(rates, File.ReadAllText(received));
+                Assert.Equal(new[] { missing }, File.ReadAllLines(Path.Combine(HeadOffice, "files.txt")));
+                File.Delete(Path.Combine(HeadOffice, "files.txt"));
                 byte[] dbf = File.ReadAllBytes(Path.Combine(connect, "customer.dbf"));
                 Assert.Equal(2, BitConverter.ToInt32(dbf, 4));
                 Assert.Contains("Acme Freight", Encoding.ASCII.GetString(dbf));

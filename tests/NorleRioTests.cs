@@ -21,13 +21,15 @@ namespace Tests
         public void QueriesKeepTheirValuesAndComparisons()
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            // A decimal comma and a dot between hours and minutes.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fi-FI");
             try
             {
                 SqlHelper sh = new SqlHelper();
                 sh.Add("weight", 12.5);
                 sh.Add("length", 40.25m);
-                Assert.Equal("INSERT INTO volume (weight,length) VALUES (12.5,40.25)", sh.BuildInsert("INSERT INTO volume"));
+                sh.Add("ship_date", new DateTime(2026, 12, 14, 9, 30, 0));
+                Assert.Equal("INSERT INTO shipment (weight,length,ship_date) VALUES (12.5,40.25,'2026-12-14 09:30:00')", sh.BuildInsert("INSERT INTO shipment"));
             }
             finally
             {

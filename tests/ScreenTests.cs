@@ -268,6 +268,12 @@ namespace Tests
             ((ListView)Field(view, "listMailType")).Items[1].Selected = true;
             Assert.Equal("Head Office;", Items(Field(view, "lstView")));
             Assert.Equal("To:|Kept", ((Label)Field(view, "lblFrom2")).Text + "|" + ((Label)Field(view, "lblSubject")).Text);
+
+            // A click below the folders leaves none selected; the sent items stay shown and open.
+            ((ListView)Field(view, "listMailType")).SelectedIndices.Clear();
+            ((ListView)Field(view, "lstView")).SelectedIndices.Clear();
+            ((ListView)Field(view, "lstView")).Items[0].Selected = true;
+            Assert.Equal("Kept text", ((TextBox)Field(view, "txtMessage")).Text);
             view.Close();
         }
 

@@ -375,7 +375,9 @@ namespace CommService
 		         DataXfer.SurveyResult res = new DataXfer.SurveyResult();
 			      XmlSerializer ser = new XmlSerializer( res.GetType() );
                res = (DataXfer.SurveyResult)ser.Deserialize(stream);
-               serv.SaveResults( 1234, res );
+               // A refused result is kept and sent again.
+               if (!serv.SaveResults( 1234, res ))
+                  all = false;
 			   }
 			   catch (Exception e)
 			   {
@@ -668,8 +670,8 @@ namespace CommService
 				is_good = sql.dbSkip();
 			}
 
-			// Process cancels
-			is_good = sql.DoSQL("SELECT * FROM commands WHERE command = 'D' ORDER BY id");
+			// Process cancels, once every shipment went, so none is cancelled before it is sent
+			is_good = good && sql.DoSQL("SELECT * FROM commands WHERE command = 'D' ORDER BY id");
 			while (is_good)
 			{
 			   try
@@ -755,7 +757,8 @@ namespace CommService
                      File.Move( list[i], nname );
                   }
                   File.Move( Path.ChangeExtension( list[i], ".tmp" ), list[i] );
-                  serv.SetNewFiles( MyAppSettings.Other.StoreNo, list, i + 1 );
+                  // Only this file is reported done: one that failed before it is sent again.
+                  serv.SetNewFiles( MyAppSettings.Other.StoreNo, new string[] { list[i] }, 1 );
                   FileCount++;
                }
             }

@@ -335,18 +335,18 @@ namespace NorleRio
         public int Add(string colName, DateTime dt)
         {
             // DateTime.MinValue stands for no date and is stored as null. DBF keeps only the date
-            // part, and other back ends get the full timestamp as quoted text.
+            // part, and other back ends get the full timestamp as quoted text, in invariant form.
             if (dt == DateTime.MinValue)
                 return Add(colName, "null", false);
             switch (DataSource)
             {
                 case dbType.Oracle:
                     // The .NET format and the Oracle mask must describe the same layout.
-                    return Add(colName, dt.ToString("yyyy-MM-dd HH:mm:ss"), "YYYY-MM-DD HH24:MI:SS");
+                    return Add(colName, dt.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture), "YYYY-MM-DD HH24:MI:SS");
                 case dbType.DBF:
-                    return Add(colName, "{^" + dt.ToString("yyyy-MM-dd") + "}", false);
+                    return Add(colName, "{^" + dt.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + "}", false);
             }
-            return Add(colName, dt.ToString("yyyy-MM-dd HH:mm:ss"));
+            return Add(colName, dt.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
         }
         public int Add(string colName, string dt, string format)
         {

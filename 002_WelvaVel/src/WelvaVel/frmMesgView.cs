@@ -13,6 +13,8 @@ namespace WelvaVel
 		frmStatus frmS;
 
 		int refreshCnt = -1;
+		// The folder shown, 0 for Inbox; it stays when a click leaves no folder selected.
+		int folder;
 		
 		public frmMesgView()
 		{
@@ -61,7 +63,7 @@ namespace WelvaVel
 			SqlStmt s = new SqlStmt("mainconn");
 
 			// Inbox
-			if (listMailType.SelectedIndices[0] == 0)
+			if (folder == 0)
 			{
 				lstView.Columns[0].Text = "Received";
 				lstView.Columns[1].Text = "From";
@@ -150,7 +152,7 @@ namespace WelvaVel
 
 				int i = (int)lstView.Items[lstView.SelectedIndices[0]].Tag;
 
-				if (listMailType.SelectedIndices[0] == 0)
+				if (folder == 0)
 				{
 					s.DoSQL("SELECT * FROM InBox WHERE id = " + i);
 					string str = s.fetch("message");
@@ -190,10 +192,11 @@ namespace WelvaVel
 
 		private void listMailType_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
 		{
-			// Deselecting a folder also raises this event; with nothing selected RefreshList would
-			// fail reading SelectedIndices[0].
+			// Deselecting a folder also raises this event; with nothing selected the folder shown
+			// stays.
 			if (listMailType.SelectedItems.Count > 0)
 			{
+				folder = listMailType.SelectedIndices[0];
 				RefreshList();
 			}
 		}
@@ -217,7 +220,7 @@ namespace WelvaVel
 				SqlStmt s = new SqlStmt("mainconn");
 				string tab;
 
-				if (listMailType.SelectedIndices[0] == 0)
+				if (folder == 0)
 				{
 					tab = "InBox";
 				}
@@ -245,7 +248,7 @@ namespace WelvaVel
 			if (lstView.SelectedIndices.Count > 0)
 			{
 				PrintMail pd1 = new PrintMail();
-				pd1.Print((int)lstView.Items[lstView.SelectedIndices[0]].Tag, listMailType.SelectedIndices[0] == 0);
+				pd1.Print((int)lstView.Items[lstView.SelectedIndices[0]].Tag, folder == 0);
 			}
 		}
 
