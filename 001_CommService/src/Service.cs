@@ -650,11 +650,11 @@ namespace CommService
 			   }
       	   try
       	   {
+				   // The command goes once shipment and volumes are both saved, so a failed
+				   // upload is sent again on the next cycle.
 				   if (!serv.SaveVolumes( volumes ))
 					   good = false;
 				   else
-				      // The command goes once shipment and volumes are both saved, so a failed
-				      // upload is sent again on the next cycle.
 				      del.DoSQL("DELETE FROM commands WHERE id = " + sql.ifetch("id").ToString());
       	   }
       	   catch (Exception e)

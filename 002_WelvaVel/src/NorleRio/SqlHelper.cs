@@ -429,8 +429,9 @@ namespace NorleRio
         public int Add(string colName, Object o, bool NoNulls)
         {
             // Dispatches on runtime type. Other value types such as decimal go in unquoted as
-            // invariant text, so a decimal point is never a comma. Null, DBNull and unhandled reference types become the keyword null, or add
-            // nothing and return -1 when NoNulls is set.
+            // invariant text, so a decimal point is never a comma. Null, DBNull and unhandled
+            // reference types become the keyword null, or add nothing and return -1 when NoNulls
+            // is set.
             if (o != null && !(o is DBNull))
             {
                 if (o is String)
