@@ -87,16 +87,22 @@ namespace Tests
             dbf.Close();
         }
 
+        static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
         /// <summary>
         /// A head office on a free port of 127.0.0.1 that saves shipments and cancels and refuses
         /// every other upload.
         /// </summary>
         static HttpListener Refusing(out string url)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            url = string.Format("http://127.0.0.1:{0}/", ((IPEndPoint)probe.LocalEndpoint).Port);
-            probe.Stop();
+            url = string.Format("http://127.0.0.1:{0}/", FreePort());
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(url);
             listener.Start();
@@ -197,10 +203,7 @@ namespace Tests
             Directory.CreateDirectory(connect);
             MakeCustomerDbf(Path.Combine(connect, "customer.dbf"));
 
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             string exe = Path.Combine(TestDb.Folder, "..", "out", "HeadOffice", "bin", "HeadOffice.exe");
             Process server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, HeadOffice)) { UseShellExecute = false, RedirectStandardOutput = true });
             string config = "/ups/WelvaVel.exe.config";
