@@ -540,9 +540,9 @@ namespace CommService
 		{
 		   SqlStmt sql = new SqlStmt( "mainconn" );
 		   bool any = false;
-   	   String cond = String.Format( "SELECT * FROM shipment WHERE pick_flag = true and ship_date >= #{0}#",
+   	   String query = String.Format( "SELECT * FROM shipment WHERE pick_flag = true and ship_date >= #{0}#",
    	      System.DateTime.Today.ToString( "yyyy-MM-dd") );
-		   bool is_good = sql.DoSQL( cond );
+		   bool is_good = sql.DoSQL( query );
          while (is_good)
 		   {
             if (!sql.tfetch("pick_resp"))
@@ -751,10 +751,10 @@ namespace CommService
                {
                   if (File.Exists( list[i] ))
                   {
-                     String nname = Path.ChangeExtension( list[i], ".old" );
-                     if (File.Exists( nname ))
-                        File.Delete( nname );
-                     File.Move( list[i], nname );
+                     String oldName = Path.ChangeExtension( list[i], ".old" );
+                     if (File.Exists( oldName ))
+                        File.Delete( oldName );
+                     File.Move( list[i], oldName );
                   }
                   File.Move( Path.ChangeExtension( list[i], ".tmp" ), list[i] );
                   // Only this file is reported done: one that failed before it is sent again.
@@ -776,12 +776,12 @@ namespace CommService
    		try
    		{
 			   String path = typeof(Service).Assembly.Location;
-	   		FileVersionInfo info = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
+	   		FileVersionInfo serviceInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
 
 			   path = Path.Combine(Path.GetDirectoryName(path), "WelvaVel.exe");
-   			FileVersionInfo fnt = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
+   			FileVersionInfo frontEndInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
 
-			   serv.SetVersionInfo( MyAppSettings.Other.StoreNo, fnt.FileVersion, info.FileVersion );
+			   serv.SetVersionInfo( MyAppSettings.Other.StoreNo, frontEndInfo.FileVersion, serviceInfo.FileVersion );
    		}
    		catch (Exception e)
   		{
@@ -914,7 +914,7 @@ namespace CommService
 					   {
 						   custbase = new CBase();
 						   CodeBase.code4errOff(custbase.cbMain, 1);
-						   if (custbase.Use(MyAppSettings.Other.ConnectPath + "\\customer") == 70)
+						   if (custbase.Use(MyAppSettings.Other.ConnectPath + "\\customer") == CBase.r4noOpen)
 							   open = false;
 						   else if (CodeBase.d4lockFile(custbase.data4) != 0)
 							   open = false;
