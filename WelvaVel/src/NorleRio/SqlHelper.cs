@@ -508,11 +508,9 @@ namespace NorleRio
         public string LastAutoInc(string field, string tablename)
         {
             string sql;
-            dbType dt;
-            dt = this.DataSource;
             // Oracle reads the current value of a sequence named after the table. Every other back
             // end, Access and DBF included, gets the SQL Server IDENT_CURRENT form.
-            switch (dt)
+            switch (this.DataSource)
             {
                 case SqlHelper.dbType.Oracle:
                     sql = "select " + tablename + ".currval as " + field + @" from dual";
@@ -691,7 +689,7 @@ namespace NorleRio
         /// </summary>
         public String BuildWhere(String prefix, String suffix)
         {
-            String andStr, compareStr, value;
+            String compareStr, value;
             StringBuilder sb = new StringBuilder("");
             // A nonempty prefix is written even when there are no columns. Conditions are joined
             // with and.
@@ -701,8 +699,7 @@ namespace NorleRio
             {
                 if (i != 0)
                 {
-                    andStr = "and";
-                    sb.Append(" " + andStr + " ");
+                    sb.Append(" and ");
                 }
                 if (ValueList[i] is ArrayList)
                 {

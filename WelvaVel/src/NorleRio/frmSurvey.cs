@@ -27,8 +27,8 @@ namespace NorleRio
         private int TextWidth(Control c)
         {
             Graphics g = c.CreateGraphics();
-            SizeF qSize = g.MeasureString(c.Text, c.Font);
-            int i = ((int)qSize.Width) + 30;
+            SizeF size = g.MeasureString(c.Text, c.Font);
+            int i = ((int)size.Width) + 30;
             g.Dispose();
             return i;
         }
@@ -62,24 +62,24 @@ namespace NorleRio
 
                         RadioButton rBad = new RadioButton();
                         rBad.Text = survey.AnswerLabel1;
-                        int qWidth = TextWidth(rBad);
-                        rBad.Size = new Size(qWidth, 17);
+                        int badWidth = TextWidth(rBad);
+                        rBad.Size = new Size(badWidth, 17);
 
                         RadioButton rOk = new RadioButton();
                         rOk.Text = survey.AnswerLabel2;
-                        int qSpacer = TextWidth(rOk);
-                        rOk.Size = new Size(qSpacer, 17);
+                        int okWidth = TextWidth(rOk);
+                        rOk.Size = new Size(okWidth, 17);
 
                         RadioButton rExcellent = new RadioButton();
                         rExcellent.Text = survey.AnswerLabel3;
-                        int qGood = TextWidth(rExcellent);
-                        rExcellent.Size = new Size(qGood, 17);
+                        int excellentWidth = TextWidth(rExcellent);
+                        rExcellent.Size = new Size(excellentWidth, 17);
                         // Places the buttons so they end at 620. Widths 50, 40 and 70 give 460, so
                         // the buttons start at 460, 510 and 550.
-                        int qParLeft = 620 - (qWidth + qSpacer + qGood);
-                        rExcellent.Location = new Point(qParLeft + qWidth + qSpacer, 12);
-                        rOk.Location = new Point(qParLeft + qWidth, 12);
-                        rBad.Location = new Point(qParLeft, 12);
+                        int buttonsLeft = 620 - (badWidth + okWidth + excellentWidth);
+                        rExcellent.Location = new Point(buttonsLeft + badWidth + okWidth, 12);
+                        rOk.Location = new Point(buttonsLeft + badWidth, 12);
+                        rBad.Location = new Point(buttonsLeft, 12);
 
                         // Keep this add order. Submit maps the first, second and third radio
                         // button to Bad, Ok and Excellent.
@@ -90,7 +90,7 @@ namespace NorleRio
                         lblQuestion.AutoSize = false;
                         lblQuestion.Location = new Point(6, 12);
                         // The label fills the space to the left of the buttons.
-                        lblQuestion.Size = new Size(qParLeft - 7, 17);
+                        lblQuestion.Size = new Size(buttonsLeft - 7, 17);
                         lblQuestion.Text = q.Text;
                         qBox.Controls.Add(lblQuestion);
 
@@ -111,7 +111,7 @@ namespace NorleRio
         /// </summary>
         private bool AllAnswered()
         {
-            bool AllAnswered = true;
+            bool allAnswered = true;
             foreach (Control c in pnlSurvey.Controls)
             {
                 if (c is GroupBox)
@@ -127,12 +127,12 @@ namespace NorleRio
                     }
                     if(!answered)
                     {
-                        AllAnswered = false;
+                        allAnswered = false;
                         break;
                     }
                 }
             }
-            return AllAnswered;
+            return allAnswered;
         }
         private void btnSubmit_Click(object sender, EventArgs e)
         {
@@ -169,19 +169,19 @@ namespace NorleRio
                         {
                             if (c is RadioButton)
                             {
-                                bool qIsChecked = ((RadioButton)c).Checked;
+                                bool isChecked = ((RadioButton)c).Checked;
                                 // Counts only radio buttons, so the label's position does not
                                 // shift the mapping.
                                 switch (i++)
                                 {
                                     case 0:
-                                        a.Bad = qIsChecked;
+                                        a.Bad = isChecked;
                                         break;
                                     case 1:
-                                        a.Ok = qIsChecked;
+                                        a.Ok = isChecked;
                                         break;
                                     case 2:
-                                        a.Excellent = qIsChecked;
+                                        a.Excellent = isChecked;
                                         break;
                                 }
                             }

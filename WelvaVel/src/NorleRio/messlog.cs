@@ -51,7 +51,7 @@ namespace NorleRio
 			// Values longer than 254 characters are cut off by the 255-character buffer. A missing
 			// key reads as an empty string.
 			StringBuilder temp = new StringBuilder(255);
-			int i = GetPrivateProfileString(Section,Key,"", temp, 255, this.path);
+			GetPrivateProfileString(Section,Key,"", temp, 255, this.path);
 			return temp.ToString();
 		}
 	}

@@ -286,13 +286,11 @@ namespace NorleRio
                 }
                 else if (o is double)
                 {
-                    var d = DateTime.MinValue;
-                    return d.AddMilliseconds((double)o);
+                    return DateTime.MinValue.AddMilliseconds((double)o);
                 }
                 else if (o is int)
                 {
-                    var d = DateTime.MinValue;
-                    return d.AddMinutes((double)((int)o));
+                    return DateTime.MinValue.AddMinutes((int)o);
                 }
                 else if (o is DateTime)
                 {
@@ -389,25 +387,25 @@ namespace NorleRio
         }
         /// <summary>
         /// Row 0 holds the column names, and each later row holds the values in that column order.
-        /// DBNull, and a cell that cannot be read, become an empty string. l2 can be reused because
-        /// ToArray copies it.
+        /// DBNull, and a cell that cannot be read, become an empty string. One values list serves
+        /// every row, since ToArray copies it.
         /// </summary>
         public static string[][] DataTableToStringArray(DataTable dt)
         {
-            List<string[]> al1 = new List<string[]>();
+            List<string[]> rows = new List<string[]>();
             if (dt != null)
             {
-                List<string> l1 = new List<string>();
+                List<string> columns = new List<string>();
                 foreach (DataColumn dc in dt.Columns)
                 {
-                    l1.Add(dc.ColumnName);
+                    columns.Add(dc.ColumnName);
                 }
-                al1.Add(l1.ToArray());
-                List<string> l2 = new List<string>();
+                rows.Add(columns.ToArray());
+                List<string> values = new List<string>();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    l2.Clear();
-                    foreach (string s in l1)
+                    values.Clear();
+                    foreach (string s in columns)
                     {
                         try
                         {
@@ -415,27 +413,27 @@ namespace NorleRio
                             {
                                 try
                                 {
-                                    l2.Add(dr[s].ToString());
+                                    values.Add(dr[s].ToString());
                                 }
                                 catch (Exception ex)
                                 {
-                                    l2.Add(ex.Message);
+                                    values.Add(ex.Message);
                                 }
                             }
                             else
                             {
-                                l2.Add("");
+                                values.Add("");
                             }
                         }
                         catch
                         {
-                            l2.Add("");
+                            values.Add("");
                         }
                     }
-                    al1.Add(l2.ToArray());
+                    rows.Add(values.ToArray());
                 }
             }
-            return al1.ToArray();
+            return rows.ToArray();
         }
     }
 }

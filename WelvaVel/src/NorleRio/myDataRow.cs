@@ -171,17 +171,17 @@ namespace NorleRio
             try
             {
                 bool am_pm = s.Contains("AM") || s.Contains("PM");
-                string au;
+                string designator;
                 if (fmt.Contains("tt"))
                 {
                     if (!am_pm)
                     {
-                        au = " tt";
-                        if (!fmt.Contains(au))
+                        designator = " tt";
+                        if (!fmt.Contains(designator))
                         {
-                            au = "tt";
+                            designator = "tt";
                         }
-                        fmt = fmt.Replace(au, string.Empty).Replace("hh:", "HH:").Replace("h:", "H:");
+                        fmt = fmt.Replace(designator, string.Empty).Replace("hh:", "HH:").Replace("h:", "H:");
                     }
                 }
                 else if (am_pm)
@@ -189,31 +189,31 @@ namespace NorleRio
                     fmt = fmt + " tt";
                     fmt = fmt.Replace("HH:", "hh:").Replace("H:", "h:");
                 }
-                int foh1 = CountChars(":", fmt);
-                int foh2 = CountChars(":", s);
-                if (foh1 != foh2)
+                int fmtColons = CountChars(":", fmt);
+                int textColons = CountChars(":", s);
+                if (fmtColons != textColons)
                 {
                     // If the last colon comes after the last space, the time is the end of the
                     // format and ":s" goes at the very end. Otherwise it goes before that space,
                     // so "h:mm tt" becomes "h:mm:s tt".
-                    int poh1 = fmt.LastIndexOf(":");
-                    int foh3 = fmt.LastIndexOf(" ");
-                    if (poh1 > foh3)
+                    int lastColon = fmt.LastIndexOf(":");
+                    int insertAt = fmt.LastIndexOf(" ");
+                    if (lastColon > insertAt)
                     {
-                        foh3 = fmt.Length;
+                        insertAt = fmt.Length;
                     }
-                    if (foh1 > foh2)
+                    if (fmtColons > textColons)
                     {
-                        string fue = ":ss";
-                        if (!fmt.Contains(fue))
+                        string seconds = ":ss";
+                        if (!fmt.Contains(seconds))
                         {
-                            fue = ":s";
+                            seconds = ":s";
                         }
-                        fmt = fmt.Replace(fue, string.Empty);
+                        fmt = fmt.Replace(seconds, string.Empty);
                     }
                     else
                     {
-                        fmt = fmt.Substring(0, foh3) + ":s" + fmt.Substring(foh3);
+                        fmt = fmt.Substring(0, insertAt) + ":s" + fmt.Substring(insertAt);
                     }
                 }
             }
