@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WelvaVel.Properties;
-using Global = NorleRio.Global;
 using MyAppSettings = NorleRio.MyAppSettings;
 
 namespace WelvaVel {
@@ -795,9 +794,9 @@ namespace WelvaVel {
                 canvas.DrawString(2600, y, "Hazardous Material  UN No. " + stmt.fetch("dg_haz_mat"));
                 canvas.DrawString(9446, y, "X");
                 canvas.DrawString(10200, y, stmt.dfetch("dg_weight").ToString("#####0.0"));
-                string d1 = stmt.fetch("dg_desc");
-                if (d1.Length > 0) {
-                    canvas.DrawString(2600, y = y + 400, d1);
+                string dgDesc = stmt.fetch("dg_desc");
+                if (dgDesc.Length > 0) {
+                    canvas.DrawString(2600, y = y + 400, dgDesc);
                 }
                 y += 400;
             }
@@ -831,7 +830,7 @@ namespace WelvaVel {
             // entry.
             string[] claims = s.Split(new char[] { '|' });
             cnt = 0;
-            int sTmp = y;
+            int claimsTop = y;
             foreach(string claim in claims) {
                 if (cnt % 2 != 0) {
                     x = 6300;
@@ -849,14 +848,14 @@ namespace WelvaVel {
             cnt = 0;
             // R.A. numbers start again at the claims' first row and sit in their own two columns
             // at 3950 and 8050, to the right of each claim.
-            y = sTmp;
-            foreach(string range in ra_nums){
+            y = claimsTop;
+            foreach(string raNum in ra_nums){
                 if (cnt % 2 != 0) {
                     x = 8050;
                 } else {
                     x = 3950;
                 }
-                canvas.DrawString(x, y, "R.A. " + range);
+                canvas.DrawString(x, y, "R.A. " + raNum);
                 if (cnt % 2 != 0) {
                     y += 200;
                 }
@@ -886,86 +885,85 @@ namespace WelvaVel {
         /// </summary>
         private string BuildPDF() 
         {
-            string ddd = "";
+            string data = "";
             string s;
             // Fixed header: the record type and a format version, each followed by a tab.
-            ddd += "DMTLTL\t" + "1.0\t";
+            data += "DMTLTL\t" + "1.0\t";
             //Header info
-            ddd += stmt1.fetch("comp_name") + "\t";
-            ddd += stmt1.fetch("addr_1") + "\t";
-            ddd += stmt1.fetch("addr_2") + "\t";
-            ddd += stmt1.fetch("addr_3") + "\t";
-            ddd += stmt1.fetch("city") + "\t";
-            ddd += stmt1.fetch("province") + "\t";
-            ddd += stmt1.fetch("post_code") + "\r";
+            data += stmt1.fetch("comp_name") + "\t";
+            data += stmt1.fetch("addr_1") + "\t";
+            data += stmt1.fetch("addr_2") + "\t";
+            data += stmt1.fetch("addr_3") + "\t";
+            data += stmt1.fetch("city") + "\t";
+            data += stmt1.fetch("province") + "\t";
+            data += stmt1.fetch("post_code") + "\r";
 
-            ddd += stmt.fetch("st_name") + "\t";
-            ddd += stmt.fetch("st_addr_1" ) + "\t";
-            ddd += stmt.fetch("st_addr_2" ) + "\t";
-            ddd += stmt.fetch("st_addr_3" ) + "\t";
-            ddd += stmt.fetch("st_city" ) + "\t";
-            ddd += stmt.fetch("st_prov" ) + "\t";
-            ddd += stmt.fetch("st_postal") + "\r";
+            data += stmt.fetch("st_name") + "\t";
+            data += stmt.fetch("st_addr_1" ) + "\t";
+            data += stmt.fetch("st_addr_2" ) + "\t";
+            data += stmt.fetch("st_addr_3" ) + "\t";
+            data += stmt.fetch("st_city" ) + "\t";
+            data += stmt.fetch("st_prov" ) + "\t";
+            data += stmt.fetch("st_postal") + "\r";
 
             // The account number always leads the bill-to record, whatever the billing option.
-            ddd += stmt.fetch("account") + "\t";
+            data += stmt.fetch("account") + "\t";
             s = stmt.fetch("bill_opt");
             // Prepaid shipments use the fixed company address; the two empty fields stand in for
             // address lines 2 and 3 so the field count matches the database branch.
             if (s == "PRE") {
-                ddd += "Example Retail Corporation\t";
-                ddd += "100 Sample Rd\t";
-                ddd += "\t";
-                ddd += "\t";
-                ddd += "Springfield\t";
-                ddd += "ON\t";
-                ddd += "A1A 1A1\r";
+                data += "Example Retail Corporation\t";
+                data += "100 Sample Rd\t";
+                data += "\t";
+                data += "\t";
+                data += "Springfield\t";
+                data += "ON\t";
+                data += "A1A 1A1\r";
             } else {
-                ddd += stmt.fetch("bt_name") + "\t";
-                ddd += stmt.fetch("bt_addr_1") + "\t";
-                ddd += stmt.fetch("bt_addr_2") + "\t";
-                ddd += stmt.fetch("bt_addr_3") + "\t";
-                ddd += stmt.fetch("bt_city") + "\t";
-                ddd += stmt.fetch("bt_prov") + "\t";
-                ddd += stmt.fetch("bt_postal") + "\r";
+                data += stmt.fetch("bt_name") + "\t";
+                data += stmt.fetch("bt_addr_1") + "\t";
+                data += stmt.fetch("bt_addr_2") + "\t";
+                data += stmt.fetch("bt_addr_3") + "\t";
+                data += stmt.fetch("bt_city") + "\t";
+                data += stmt.fetch("bt_prov") + "\t";
+                data += stmt.fetch("bt_postal") + "\r";
             }
 
             // s still holds bill_opt at this point, because the description is only read into s
             // after this line.
-            ddd += s + "\t";
-            ddd += stmt.fetch("bol_no") + "\t";
-            ddd += stmt.fetch("car_bol_no") + "\t";
+            data += s + "\t";
+            data += stmt.fetch("bol_no") + "\t";
+            data += stmt.fetch("car_bol_no") + "\t";
             System.DateTime d = stmt.dtfetch("ship_date");
             // The date is packed as yyyyMMdd here, while the printed form uses "MMM dd,yyyy".
-            ddd += d.ToString("yyyyMMdd") + "\t";
+            data += d.ToString("yyyyMMdd") + "\t";
             // The declared value keeps its thousands separators, e.g. 1234567.5 becomes
             // "1,234,567.50".
-            ddd += stmt.dfetch("decl_val").ToString("##,###,##0.00") + "\t";
+            data += stmt.dfetch("decl_val").ToString("##,###,##0.00") + "\t";
             // Line breaks are taken out of the description before it is cut to 30 characters, so
             // the text joins up, e.g. "A\r\nB" becomes "AB".
             s = stmt.fetch("description").Replace("\r", "");
             s = s.Replace("\n", "");
-            ddd += Global.MaxLength(s, 30) + "\t";
-            ddd += stmt.ifetch("pieces").ToString() + "\t";
-            ddd += stmt.ifetch("skids").ToString() + "\t";
-            double dd = stmt.dfetch("volume");
-            ddd += dd.ToString("####0.0") + "\t";
-            ddd += stmt.dfetch("weight").ToString("#####0.0")+"\r";
+            data += Global.MaxLength(s, 30) + "\t";
+            data += stmt.ifetch("pieces").ToString() + "\t";
+            data += stmt.ifetch("skids").ToString() + "\t";
+            data += stmt.dfetch("volume").ToString("####0.0") + "\t";
+            data += stmt.dfetch("weight").ToString("#####0.0")+"\r";
             if (stmt.tfetch("dg_flag"))
             {
-                ddd += stmt.ifetch("dg_pkgs").ToString() + "\t";
-                ddd += stmt.dfetch("dg_weight").ToString("#####0.0")+"\t";
-                ddd += stmt.fetch("dg_haz_mat") + "\t";
+                data += stmt.ifetch("dg_pkgs").ToString() + "\t";
+                data += stmt.dfetch("dg_weight").ToString("#####0.0")+"\t";
+                data += stmt.fetch("dg_haz_mat") + "\t";
                 s = stmt.fetch("dg_desc");
-                ddd += Global.MaxLength(s, 30) + "\r";
+                data += Global.MaxLength(s, 30) + "\r";
             }
             else
             {
                 // With no dangerous goods, the last record still has four empty fields so a reader
                 // sees the same layout either way.
-                ddd += "\t" + "\t" + "\t" + "\r";
+                data += "\t" + "\t" + "\t" + "\r";
             }
-            return ddd;
+            return data;
         }
 
         public bool Print(string bol) 

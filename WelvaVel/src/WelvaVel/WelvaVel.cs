@@ -32,36 +32,36 @@ namespace WelvaVel
                     new System.Drawing.PointF(5.0f, 20.0f),
                     new System.Drawing.PointF(800f, 20f));
 
-                double lnspacing = 30;
+                double y = 30;
 
                 // The line index carries over between PrintPage calls, so the Date, From/To and
                 // Subject header prints only on the first page.
                 if (this.line == 0)
                 {
                     this._font = new Font("Arial", 10, FontStyle.Bold);
-                    this.PrintXY(30,lnspacing,"Date:");
+                    this.PrintXY(30,y,"Date:");
                 this._font = new Font("Arial", 10, FontStyle.Regular);
-                this.PrintXY(100, lnspacing, this.stmt.dtfetch("msgdate").ToString("MMM dd/yyyy HH:mm:ss"));
+                this.PrintXY(100, y, this.stmt.dtfetch("msgdate").ToString("MMM dd/yyyy HH:mm:ss"));
                 this._font = new Font("Arial", 10, FontStyle.Bold);
-                lnspacing += 15;
+                y += 15;
                 if (_InBox)
                 {
-                    this.PrintXY(30, lnspacing, "From:");
+                    this.PrintXY(30, y, "From:");
                     this._font = new Font("Arial", 10, FontStyle.Regular);
-                    this.PrintXY(100, lnspacing, this.stmt.fetch("MsgFrom"));
+                    this.PrintXY(100, y, this.stmt.fetch("MsgFrom"));
                 }
                 else
                 {
-                    this.PrintXY(30, lnspacing, "To:");
+                    this.PrintXY(30, y, "To:");
                     this._font = new Font("Arial", 10, FontStyle.Regular);
-                    this.PrintXY(100, lnspacing, this.stmt.fetch("MsgTo"));
+                    this.PrintXY(100, y, this.stmt.fetch("MsgTo"));
                 }
                 this._font = new Font("Arial", 10, FontStyle.Bold);
-                lnspacing = lnspacing + 15;
-                this.PrintXY(30, lnspacing, "Subject:");
+                y = y + 15;
+                this.PrintXY(30, y, "Subject:");
                 this._font = new Font("Arial", 10, FontStyle.Regular);
-                this.PrintXY(100, lnspacing, this.stmt.fetch("subject"));
-                lnspacing += 10;
+                this.PrintXY(100, y, this.stmt.fetch("subject"));
+                y += 10;
                 }
                 this._font = new Font("Times New Roman", 12, FontStyle.Regular);
                 // The y position grows by 15 before each line is drawn. On page one the header
@@ -69,10 +69,10 @@ namespace WelvaVel
                 // passes 850 is still drawn, and then the page ends.
                 while (this.line < this.lines.Length)
                 {
-                    this.PrintXY(1, lnspacing += 15, this.lines[this.line++]);
+                    this.PrintXY(1, y += 15, this.lines[this.line++]);
                     // If the next line is going to be too 
                     // long to fit on the page...
-                    if (lnspacing > 850)
+                    if (y > 850)
                     {
                         // Then stop this loop.
                         break;
@@ -121,9 +121,9 @@ namespace WelvaVel
             {
                 try
                 {
-                    string ndxStr = stmt.fetch("message");
+                    string message = stmt.fetch("message");
                     // Splitting only on '\n' leaves any '\r' at the end of each part.
-                    string[] parts = ndxStr.Split(new char[] {'\n'});
+                    string[] parts = message.Split(new char[] {'\n'});
                     lines = Global.WrapArray(parts, 90);
                     line = 0;
                     System.Drawing.Printing.PrintDocument myPrintDocument = new System.Drawing.Printing.PrintDocument();
@@ -164,12 +164,12 @@ namespace WelvaVel
         /// </summary>
         public void PrintBarCode(float x,float y,string msg,string fileName)
         {
-            string dirName;
-            dirName = Path.GetDirectoryName(Application.ExecutablePath);
-            dirName = Path.Combine(dirName, fileName);
-            PrintCode128(dirName, 0, 64, 2, msg);
+            string path;
+            path = Path.GetDirectoryName(Application.ExecutablePath);
+            path = Path.Combine(path, fileName);
+            PrintCode128(path, 0, 64, 2, msg);
             // Disposed once drawn, so the file is free for the next barcode.
-            using (Image image = Image.FromFile(dirName))
+            using (Image image = Image.FromFile(path))
                 this._graphics.DrawImage(image, x, y);
         }
         private void PrintXY(double x, double y, string s)
@@ -182,57 +182,57 @@ namespace WelvaVel
         {
             this._graphics = ev.Graphics;
             this._font = new Font("Arial",16,FontStyle.Bold);
-            double lnspacing=2;
+            double y=2;
             // The first four characters of the BOL number make up the store barcode. Numbers
             // shorter than 4 characters are used as they are.
-            string tst = stmt.fetch("bol_no");
-            if (tst.Length >= 4)
+            string text = stmt.fetch("bol_no");
+            if (text.Length >= 4)
             {
-                tst = tst.Substring(0,4);
+                text = text.Substring(0,4);
             }
-            PrintBarCode(23,(float)lnspacing,tst,"storeno.jpg");
-            this.PrintXY(3, lnspacing+=75, stmt1.fetch("comp_name"));
-            tst = stmt1.fetch("addr_1");
-            if (tst.Length > 0)
+            PrintBarCode(23,(float)y,text,"storeno.jpg");
+            this.PrintXY(3, y+=75, stmt1.fetch("comp_name"));
+            text = stmt1.fetch("addr_1");
+            if (text.Length > 0)
             {
-                this.PrintXY(3, lnspacing += 20, tst);
+                this.PrintXY(3, y += 20, text);
             }
-            tst = stmt1.fetch("addr_2");
-            if (tst.Length > 0)
+            text = stmt1.fetch("addr_2");
+            if (text.Length > 0)
             {
-                this.PrintXY(3, lnspacing += 20, tst);
+                this.PrintXY(3, y += 20, text);
             }
-            tst = stmt1.fetch("addr_3");
-            if (tst.Length > 0)
+            text = stmt1.fetch("addr_3");
+            if (text.Length > 0)
             {
-                this.PrintXY(3, lnspacing += 20, tst);
+                this.PrintXY(3, y += 20, text);
             }
 
-            this.PrintXY(3, lnspacing += 20, stmt1.fetch("city") + ", " + stmt1.fetch("province"));
-            this.PrintXY(3, lnspacing += 20, stmt1.fetch("post_code"));
+            this.PrintXY(3, y += 20, stmt1.fetch("city") + ", " + stmt1.fetch("province"));
+            this.PrintXY(3, y += 20, stmt1.fetch("post_code"));
             this._font = new Font("Arial", 16, FontStyle.Bold);
-            lnspacing = 2;
-            this.PrintXY(650, lnspacing, "Date: "+DateTime.Today.ToString("MMM dd,yyyy"));
-            this.PrintXY(650, lnspacing += 24, "Skid: " + _skid.ToString() + " of " + _skids.ToString());
+            y = 2;
+            this.PrintXY(650, y, "Date: "+DateTime.Today.ToString("MMM dd,yyyy"));
+            this.PrintXY(650, y += 24, "Skid: " + _skid.ToString() + " of " + _skids.ToString());
 
             this._font = new Font("Arial", 24, FontStyle.Bold);
             // A BOL number of 10 or more characters has its first four moved to the store barcode.
             // For example "1234567890" gives "1234" above and "BOL #: 567890" here. Shorter
             // numbers print whole.
-            tst = stmt.fetch("bol_no");
-            if (tst.Length >= 10)
+            text = stmt.fetch("bol_no");
+            if (text.Length >= 10)
             {
-                tst = tst.Substring(4);
+                text = text.Substring(4);
             }
-            this.PrintXY(650, lnspacing += 24, "BOL #: "+tst);
-            PrintBarCode(650, (float)(lnspacing += 34), tst, "bolbar.jpg");
+            this.PrintXY(650, y += 24, "BOL #: "+text);
+            PrintBarCode(650, (float)(y += 34), text, "bolbar.jpg");
 
             //Print Shipto Info
-            lnspacing = 150;
-            tst = stmt.fetch("st_name");
+            y = 150;
+            text = stmt.fetch("st_name");
             // A ship-to name or address line longer than 21 characters drops to 30pt so it fits
             // the label. Otherwise it prints at 45pt.
-            if (tst.Length > 21)
+            if (text.Length > 21)
             {
                 this._font = new Font("Arial", 30, FontStyle.Bold);
             }
@@ -240,9 +240,9 @@ namespace WelvaVel
             {
                 this._font = new Font("Arial", 45, FontStyle.Bold);
             }
-            this.PrintXY(120, lnspacing += 55, tst);
-            tst = stmt.fetch("st_addr_1");
-            if (tst.Length > 21)
+            this.PrintXY(120, y += 55, text);
+            text = stmt.fetch("st_addr_1");
+            if (text.Length > 21)
             {
                 this._font = new Font("Arial", 30, FontStyle.Bold);
             }
@@ -250,9 +250,9 @@ namespace WelvaVel
             {
                 this._font = new Font("Arial", 45, FontStyle.Bold);
             }
-            this.PrintXY(120, lnspacing += 55, tst);
-            tst = stmt.fetch("st_addr_2");
-            if (tst.Length > 21)
+            this.PrintXY(120, y += 55, text);
+            text = stmt.fetch("st_addr_2");
+            if (text.Length > 21)
             {
                 this._font = new Font("Arial", 30, FontStyle.Bold);
             }
@@ -262,12 +262,12 @@ namespace WelvaVel
             }
             // Empty second and third address lines are skipped, so the city line moves up with no
             // gap.
-            if (tst.Length > 0)
+            if (text.Length > 0)
             {
-                this.PrintXY(120, lnspacing += 55, tst);
+                this.PrintXY(120, y += 55, text);
             }
-            tst = stmt.fetch("st_addr_3");
-            if (tst.Length > 21)
+            text = stmt.fetch("st_addr_3");
+            if (text.Length > 21)
             {
                 this._font = new Font("Arial", 30, FontStyle.Bold);
             }
@@ -275,40 +275,34 @@ namespace WelvaVel
             {
                 this._font = new Font("Arial", 45, FontStyle.Bold);
             }
-            if (tst.Length > 0)
+            if (text.Length > 0)
             {
-                this.PrintXY(120, lnspacing += 55, tst);
+                this.PrintXY(120, y += 55, text);
             }
             this._font = new Font("Arial", 45, FontStyle.Bold);
-            this.PrintXY(120, lnspacing += 55, stmt.fetch("st_city")+", "+stmt.fetch("st_prov"));
-            this.PrintXY(120, lnspacing += 55, stmt.fetch("st_postal"));
-            lnspacing += 100;
+            this.PrintXY(120, y += 55, stmt.fetch("st_city")+", "+stmt.fetch("st_prov"));
+            this.PrintXY(120, y += 55, stmt.fetch("st_postal"));
+            y += 100;
 
 
 
 
             this._font = new Font("Arial", 40, FontStyle.Bold);
-            tst = stmt.fetch("ra_nums");
-            string[] tstArray;
-            tstArray = tst.Split(new char[] { '|' });
-
-            this.PrintXY(30, lnspacing, "Carrier BOL#");
-            double cbpos;
-            cbpos = lnspacing;
+            this.PrintXY(30, y, "Carrier BOL#");
             // Only the "Carrier BOL#" caption prints when the carrier BOL number is empty.
             if (this.stmt.fetch("car_bol_no") != String.Empty)
             {
                 this._font = new Font("Arial", 24, FontStyle.Bold);
-                string tbarcode;
+                string barcode;
                 // The barcode uses the carrier BOL number with spaces removed, cut to its first 10
                 // characters. The full number is printed as text under it.
-                tbarcode = stmt.fetch("car_bol_no").Replace(" ", "");
-                if (tbarcode.Length > 10)
+                barcode = stmt.fetch("car_bol_no").Replace(" ", "");
+                if (barcode.Length > 10)
                 {
-                    tbarcode = tbarcode.Substring(0, 10);
+                    barcode = barcode.Substring(0, 10);
                 }
-                PrintBarCode(34, (float)(cbpos + 75), tbarcode, "carbol.jpg");
-                this.PrintXY(34, (cbpos + 140), stmt.fetch("car_bol_no"));
+                PrintBarCode(34, (float)(y + 75), barcode, "carbol.jpg");
+                this.PrintXY(34, (y + 140), stmt.fetch("car_bol_no"));
             }
 
             // The counter starts at 1 and is bumped after each page, so with 3 skids the pages
@@ -323,7 +317,7 @@ namespace WelvaVel
         /// if the lookup fails, there is no printer name, or printing throws. Both statements are
         /// closed on every path.
         /// </summary>
-        public bool Print(string bol,bool trgFlag)
+        public bool Print(string bol,bool threeCopies)
         {
             this._bol = bol;
             stmt1 = new SqlStmt("mainconn");
@@ -352,7 +346,7 @@ namespace WelvaVel
                     PrintDocument myPrintDocument = new PrintDocument();
                     myPrintDocument.PrinterSettings.PrinterName = MyAppSettings.Default.PrinterName;
                     // The flag sends three copies of every skid page; otherwise one copy is sent.
-                    if (trgFlag)
+                    if (threeCopies)
                         myPrintDocument.PrinterSettings.Copies = 3;
                     else
                         myPrintDocument.PrinterSettings.Copies = 1;
