@@ -91,7 +91,6 @@ namespace WelvaVel
 			try
 			{
 				fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-				WelvaVel.DataXfer.Survey s = new WelvaVel.DataXfer.Survey();
 				System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(objType);
 				obj = serializer.Deserialize(fs);
 			}
@@ -251,10 +250,10 @@ namespace WelvaVel
 		public static string NextBOL(string store)
 		{
 			NorleRio.SqlStmt sql = new NorleRio.SqlStmt("mainconn");
-			int Day = 1;
+			int sequence = 1;
 			string bol = store + System.DateTime.Now.DayOfYear.ToString("000") + (System.DateTime.Now.Year % 10).ToString("0");
-			while (sql.DoSQL("SELECT id FROM shipment WHERE bol_no = '" + sql.FixQuote(bol + Day.ToString("00")) + "'")) Day++;
-			bol += Day.ToString("00");
+			while (sql.DoSQL("SELECT id FROM shipment WHERE bol_no = '" + sql.FixQuote(bol + sequence.ToString("00")) + "'")) sequence++;
+			bol += sequence.ToString("00");
 			sql.Close();
 			return bol;
 		}

@@ -79,7 +79,7 @@ namespace WelvaVel
             // 
             resources.ApplyResources(this.txtMinWeight, "txtMinWeight");
             this.txtMinWeight.Name = "txtMinWeight";
-            this.txtMinWeight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.txtMinWeight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMinWeight_KeyPress);
             // 
             // chkDefault
             // 

@@ -90,7 +90,7 @@ namespace WelvaVel
         {
             Global.NumberKeysOnly(e, true);
         }
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtMinWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
             Global.NumberKeysOnly(e, false);
         }

@@ -23,13 +23,13 @@ namespace WelvaVel
 
 		private void frmMesgView_Load(object sender, EventArgs e)
 		{
-			SqlStmt sprog = new SqlStmt("mainconn");
+			SqlStmt s = new SqlStmt("mainconn");
 			DateTime dt = DateTime.Today.AddDays(-60);
 
 			// Cutoff is midnight 60 days back, so messages from the cutoff day itself are kept.
-			sprog.DoSQL("DELETE FROM inbox WHERE msgdate < #" + dt.ToString("yyyy-MM-dd") + "#");
-			sprog.DoSQL("DELETE FROM outbox WHERE msgdate < #" + dt.ToString("yyyy-MM-dd") + "#");
-			sprog.Close();
+			s.DoSQL("DELETE FROM inbox WHERE msgdate < #" + dt.ToString("yyyy-MM-dd") + "#");
+			s.DoSQL("DELETE FROM outbox WHERE msgdate < #" + dt.ToString("yyyy-MM-dd") + "#");
+			s.Close();
 
 			lblFrom.Text = "";
 			lblSubject.Text = "";
@@ -83,8 +83,7 @@ namespace WelvaVel
 					// Unread inbox rows are shown bold.
 					if (s.tfetch("been_read") == false)
 					{
-						Font fFont = new Font(item.Font.FontFamily, item.Font.Size, FontStyle.Bold);
-						item.Font = fFont;
+						item.Font = new Font(item.Font.FontFamily, item.Font.Size, FontStyle.Bold);
 					}
 
 					lstView.Items.Add(item);
@@ -203,13 +202,13 @@ namespace WelvaVel
 
 		private void btnNew_Click(object sender, EventArgs e)
 		{
-			frmMailMessage ff = new frmMailMessage();
-			if (ff.ShowDialog() == DialogResult.OK)
+			frmMailMessage f = new frmMailMessage();
+			if (f.ShowDialog() == DialogResult.OK)
 			{
 				RefreshList();
 			}
 
-			ff.Dispose();
+			f.Dispose();
 		}
 
 		private void lstView_KeyDown(object sender, KeyEventArgs e)
@@ -218,20 +217,20 @@ namespace WelvaVel
 			{
 				int i = (int)lstView.Items[lstView.SelectedIndices[0]].Tag;
 				SqlStmt s = new SqlStmt("mainconn");
-				string tab;
+				string table;
 
 				if (folder == 0)
 				{
-					tab = "InBox";
+					table = "InBox";
 				}
 				else
 				{
-					tab = "OutBox";
+					table = "OutBox";
 				}
 
 				// The table follows the folder shown, since the id alone does not say which table
 				// it came from.
-				s.DoSQL("DELETE FROM " + tab + " WHERE id = " + i);
+				s.DoSQL("DELETE FROM " + table + " WHERE id = " + i);
 				s.Close();
 
 				RefreshList();
@@ -247,26 +246,26 @@ namespace WelvaVel
 		{
 			if (lstView.SelectedIndices.Count > 0)
 			{
-				PrintMail pd1 = new PrintMail();
-				pd1.Print((int)lstView.Items[lstView.SelectedIndices[0]].Tag, folder == 0);
+				PrintMail printMail = new PrintMail();
+				printMail.Print((int)lstView.Items[lstView.SelectedIndices[0]].Tag, folder == 0);
 			}
 		}
 
 		private void btnSendReceive_Click(object sender, EventArgs e)
 		{
-			bool comm_error = false;
+			bool connected = false;
 
 			try
 			{
-				// comm_error is true only when this remote call returns; an unreachable service
+				// connected is true only when this remote call returns; an unreachable service
 				// throws and leaves it false.
-				comm_error = !commObj.Equals(null);
+				connected = !commObj.Equals(null);
 			}
 			catch
 			{
 			}
 
-			if (comm_error)
+			if (connected)
 			{
 				// Set only when 0, so a flag the service already holds is left alone.
 				if (commObj.SendFlag == 0)
@@ -289,7 +288,7 @@ namespace WelvaVel
 
 		private void tmrMain_Tick(object sender, EventArgs e)
 		{
-			bool comm_error = false;
+			bool connected = false;
 
 			// Stopped while a remote call runs so slow calls do not stack ticks; finally restarts
 			// it even if MessageCount throws.
@@ -299,24 +298,24 @@ namespace WelvaVel
 			{
 				try
 				{
-					comm_error = !commObj.Equals(null);
+					connected = !commObj.Equals(null);
 				}
 				catch
 				{
 				}
 
-				if (comm_error)
+				if (connected)
 				{
-					int getcnt = commObj.MessageCount;
+					int count = commObj.MessageCount;
 
-					if (getcnt != refreshCnt)
+					if (count != refreshCnt)
 					{
 						// The first count only sets the baseline, because Load already filled the
 						// list.
 						if (refreshCnt != -1)
 							RefreshList();
 
-						refreshCnt = getcnt;
+						refreshCnt = count;
 					}
 				}
 			}
@@ -329,16 +328,16 @@ namespace WelvaVel
 
 		private void btnReply_Click(object sender, EventArgs e)
 		{
-			frmMailMessage ff = new frmMailMessage();
-			ff.ReplyTo = lblFrom.Text;
-			ff.Subject = lblSubject.Text;
+			frmMailMessage f = new frmMailMessage();
+			f.ReplyTo = lblFrom.Text;
+			f.Subject = lblSubject.Text;
 
-			if (ff.ShowDialog() == DialogResult.OK)
+			if (f.ShowDialog() == DialogResult.OK)
 			{
 				RefreshList();
 			}
 
-			ff.Dispose();
+			f.Dispose();
 		}
 
 	}

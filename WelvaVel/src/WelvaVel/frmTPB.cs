@@ -61,13 +61,13 @@ namespace WelvaVel
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string qErrors;
-            Control qCtrl;
-            if (!ScreenValidate(out qErrors, out qCtrl))
+            string errors;
+            Control ctrl;
+            if (!ScreenValidate(out errors, out ctrl))
             {
-                MessageBox.Show(qErrors, "Invalid Info");
+                MessageBox.Show(errors, "Invalid Info");
                 // Never null here, because every failing check sets it.
-                qCtrl.Focus();
+                ctrl.Focus();
                 return;
             }
 
